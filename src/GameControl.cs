@@ -315,6 +315,7 @@ public class GameControl : MonoBehaviour {
 		Yes.onClick.AddListener(() => {
 			LevelFunc();
 		});
+		Revive.onClick.AddListener(() => { relifeGame(); });
 
 
 		// Counts are re-read from the save store before the labels are filled, so the labels show

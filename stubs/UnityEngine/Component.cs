@@ -1,0 +1,25 @@
+// Stands in for the Unity engine: Component and Behaviour.
+namespace UnityEngine
+{
+	public class Component : Object
+	{
+		internal GameObject go;
+		public GameObject gameObject { get { return go; } }
+		public Transform transform { get { return go.transform; } }
+		public string tag { get { return go.tag; } set { go.tag = value; } }
+		public override string name { get { return go.name; } set { go.name = value; } }
+
+		public T GetComponent<T>() { return go.GetComponent<T>(); }
+		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
+		public void SendMessage(string methodName, object value = null) { go.SendMessage(methodName, value); }
+		public void BroadcastMessage(string methodName, object value = null) { go.BroadcastMessage(methodName, value); }
+
+		// Called by the loop once a frame on each enabled component of an active scene object.
+		internal virtual void EngineTick(float dt) { }
+	}
+
+	public class Behaviour : Component
+	{
+		public bool enabled { get; set; } = true;
+	}
+}
