@@ -219,13 +219,17 @@ public static class GamePlayScene
 		Obj("smallbox");
 		Add<Animator>("door1");
 		Add<Animator>("start");
+		// The start area's ground, where the intro runs, up to the first section at z -36.
+		BoxCollider ground = Obj("startGround").AddComponent<BoxCollider>();
+		ground.center = new Vector3(0, -0.5f, -73);
+		ground.size = new Vector3(10, 1, 74);
 
 		GameObject cam = Obj("Main Camera");
 		cam.tag = "MainCamera";
 		cam.AddComponent<Camera>();
 		cam.AddComponent<CameraFollow>();
 
-		// The runner, feet on the first section's ground (y 0), before the intro's z -50.
+		// The runner, feet on the start area's ground (y 0), before the intro's z -50.
 		GameObject p = Obj("Player");
 		p.tag = "Player";
 		p.transform.position = new Vector3(0, 0.56f, -70);

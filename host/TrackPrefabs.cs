@@ -15,8 +15,9 @@ public static class TrackPrefabs
 		BgWorld bw = bgWorld.AddComponent<BgWorld>();
 		bw.sm12 = bgWorld.AddComponent<StyleIdSM12>();
 		bw.section_Prefab = new List<GameObject>(sections);
-		// The first section reaches z -4: a revive at z -5 lands before the second's hurdles.
-		bw.startPos = new Vector3(0, 0, -100);
+		// The start area's ground comes first (GamePlayScene): the first section's hurdles stand
+		// past z -20, where tilt steers.
+		bw.startPos = new Vector3(0, 0, -36);
 	}
 
 	// GameWorld's parent and end-point markers: an empty object.

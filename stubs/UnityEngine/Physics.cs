@@ -52,10 +52,10 @@ namespace UnityEngine
 		public bool isGrounded;
 		public CollisionFlags collisionFlags;
 
-		// Upright whatever the rotation, as Unity's.
+		// Upright and centred whatever the rotation (a rolled runner stays on its feet).
 		internal override void Bounds(out Vector3 lo, out Vector3 hi)
 		{
-			Vector3 s = transform.lossyScale, c = transform.Point(center);
+			Vector3 s = transform.lossyScale, c = transform.position + new Vector3(center.x * s.x, center.y * s.y, center.z * s.z);
 			float r = radius * Math.Max(Math.Abs(s.x), Math.Abs(s.z));
 			Vector3 e = new Vector3(r, Math.Max(height * Math.Abs(s.y) / 2, r), r);
 			lo = c - e;
