@@ -175,13 +175,14 @@ public static class GamePlayScene
 		gc.Free50Coins = Btn("Free50Coins", over);
 		gc.Revive = Btn("Revive", over);
 		gc.CrownCnt = Txt("CrownCnt", over);
-		gc.MissionCompStatus = Txt("MissionCompStatus", over);
-		gc.mission1 = Add<Toggle>("mission1", over);
-		gc.mission2 = Add<Toggle>("mission2", over);
-		gc.mission3 = Add<Toggle>("mission3", over);
-		gc.mission1text = Txt("mission1text", over);
-		gc.mission2text = Txt("mission2text", over);
-		gc.mission3text = Txt("mission3text", over);
+		// The end screens' mission set: on the buttons panel that game over and level end both open.
+		gc.MissionCompStatus = Txt("MissionCompStatus", common);
+		gc.mission1 = Add<Toggle>("mission1", common);
+		gc.mission2 = Add<Toggle>("mission2", common);
+		gc.mission3 = Add<Toggle>("mission3", common);
+		gc.mission1text = Txt("mission1text", common);
+		gc.mission2text = Txt("mission2text", common);
+		gc.mission3text = Txt("mission3text", common);
 
 		gc.CurCoins1 = Txt("CurCoins1", end);
 		gc.Total1 = Txt("Total1", end);
@@ -255,12 +256,13 @@ public static class GamePlayScene
 		ac.win = Clip(anim, "win");
 		ac.idle = Clip(anim, "idle");
 
-		// The runner's body: hits through RhinoCollision as well as Controller's own.
+		// The runner's body; Controller takes the hits through its own collider.
 		GameObject hero = Obj("Hero", p);
 		CapsuleCollider body = hero.AddComponent<CapsuleCollider>();
 		body.center = cc.center;
 		body.radius = cc.radius;
-		hero.AddComponent<RhinoCollision>();
+		// The rhino form's hits: no script turns that form on, so a touch counts once.
+		Obj("Rhino", p, false).AddComponent<RhinoCollision>();
 
 		Controller c = p.AddComponent<Controller>();
 		c.gravity = 24;

@@ -981,6 +981,7 @@ public class Controller : MonoBehaviour
 			DashFlag = true;
 
 			GameControl.gc.megaheadstartCount--;
+			gameDb.setMegaheadstartBoost(GameControl.gc.megaheadstartCount);
 
 			if (BgWorld.instance.currlevel == 2)
             {

@@ -806,6 +806,7 @@ public class GameControl : MonoBehaviour {
 
 		if (AdmobPluginVideo.instance.Adloaded) {
 			AdmobPluginVideo.instance.Adloaded = false;
+			showVideoAd ();
 		}
 
 

@@ -95,6 +95,7 @@ public static class gameDb {
 	public static int getHeadstartBoost(){ return PlayerPrefs.GetInt("headstartBoost"); }
 	public static void setHeadstartBoost(int v){ PlayerPrefs.SetInt("headstartBoost", v); }
 	public static int getMegaheadstartBoost(){ return PlayerPrefs.GetInt("megaheadstartBoost"); }
+	public static void setMegaheadstartBoost(int v){ PlayerPrefs.SetInt("megaheadstartBoost", v); }
 	public static int getshieldBoost(){ return PlayerPrefs.GetInt("shieldBoost"); }
 	public static void setshieldBoost(int v){ PlayerPrefs.SetInt("shieldBoost", v); }
 	public static int getNutropowerBoost(){ return PlayerPrefs.GetInt("nutropowerBoost"); }

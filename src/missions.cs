@@ -107,8 +107,7 @@ public class missions : MonoBehaviour {
 		check ();
 	}
 
-	// The screens and stars read these. A mission the level does not have counts as done once
-	// the level's own missions are.
+	// The screens and stars read these. A mission the level does not have reads as done.
 	public bool Mission1Complete { get { return complete (0); } }
 	public bool Mission2Complete { get { return complete (1); } }
 	public bool Mission3Complete { get { return complete (2); } }
@@ -160,12 +159,7 @@ public class missions : MonoBehaviour {
 		if (l < 1 || l > 30) {
 			return false;
 		}
-		for (int i = 0; i < count (l); i++) {
-			if ((i == m || m >= count (l)) && !done (l, i)) {
-				return false;
-			}
-		}
-		return true;
+		return m >= count (l) || done (l, m);
 	}
 
 	void check () {
