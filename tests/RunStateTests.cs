@@ -102,4 +102,18 @@ public class RunStateTests
 		Play.Run("frames 300");
 		Assert.True(Dist() > 100);
 	}
+
+	[Fact]
+	public void SpeedRisesEach500MetresAndDummyDistanceRestartsOnACoin()
+	{
+		Start();
+		float v = Ga.speed;
+		Ga.distance = 499.9f;
+		Ga.dummyDistance = 40f;
+		Ga.dummyCoin++;
+		Play.Run("frames 2");
+		Assert.Equal(1, GameController.instace.countAddSpeed);
+		Assert.Equal(v + GameController.instace.speedAdd, Ga.speed);
+		Assert.True(Ga.dummyDistance < 1f);
+	}
 }
