@@ -29,13 +29,12 @@ public static class GamePlayScene
 		return g.AddComponent<Button>();
 	}
 
-	static BoxCollider Trigger(GameObject g, Vector3 center, Vector3 size)
+	static void Trigger(GameObject g, Vector3 center, Vector3 size)
 	{
 		BoxCollider b = g.AddComponent<BoxCollider>();
 		b.isTrigger = true;
 		b.center = center;
 		b.size = size;
-		return b;
 	}
 
 	static Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
@@ -57,12 +56,7 @@ public static class GamePlayScene
 		return new AnimationController.AnimationSet { animation = c };
 	}
 
-	static AudioSource Source(GameObject sm, string name, bool loop = false)
-	{
-		AudioSource s = Add<AudioSource>(name, sm);
-		s.loop = loop;
-		return s;
-	}
+	static AudioSource Source(GameObject sm, string name) { return Add<AudioSource>(name, sm); }
 
 	static SoundManager.SoundGroup Sound(string name)
 	{
@@ -82,7 +76,7 @@ public static class GamePlayScene
 
 		GameObject smo = Obj("SoundManager");
 		SoundManager sm = smo.AddComponent<SoundManager>();
-		sm.bgmSound = Source(smo, "bgmSound", true);
+		sm.bgmSound = Source(smo, "bgmSound");
 		sm.grandIntro = Source(smo, "grandIntro");
 		sm.Level_EndSound1 = Source(smo, "Level_EndSound1");
 		sm.Level_EndSound2 = Source(smo, "Level_EndSound2");

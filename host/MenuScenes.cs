@@ -21,19 +21,18 @@ public static class MenuScenes
 		return g;
 	}
 
-	static Camera Cam()
+	static void Cam()
 	{
 		GameObject g = Obj("Main Camera");
 		g.tag = "MainCamera";
-		return g.AddComponent<Camera>();
+		g.AddComponent<Camera>();
 	}
 
-	static Animation Clips(GameObject g, params string[] names)
+	static void Clips(GameObject g, params string[] names)
 	{
 		Animation a = g.AddComponent<Animation>();
 		a.wrapMode = WrapMode.Loop;
 		foreach (string n in names) a.AddClip(new AnimationClip(), n);
-		return a;
 	}
 
 	// The picker's characters, parked by the scripts in Start.

@@ -34,7 +34,6 @@ public static class Shell
 			case "pref": Pref(a); break;
 			case "show": Show(); break;
 			case "where": Where(a); break;
-			case "quit": break;
 			default: Console.WriteLine("unknown command: " + w[0]); break;
 		}
 	}

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { none }
 
 	Hashtable args;
 	float delay, elapsed, duration = -1;
@@ -18,7 +18,7 @@ public class iTween : MonoBehaviour
 		return h;
 	}
 
-	// Moves the object's world position to the given x (and y, z) over "time" seconds, or at
+	// Moves the object's world x to the given x over "time" seconds, or at
 	// "speed" units a second, after "delay"; a new move replaces the object's running one.
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
@@ -37,7 +37,7 @@ public class iTween : MonoBehaviour
 		if (duration < 0)
 		{
 			from = transform.position;
-			to = new Vector3(Get(args, "x", from.x), Get(args, "y", from.y), Get(args, "z", from.z));
+			to = new Vector3(Get(args, "x", from.x), from.y, from.z);
 			duration = args.Contains("speed") ? (to - from).magnitude / Get(args, "speed", 1) : Get(args, "time", 1);
 			elapsed = 0;
 		}

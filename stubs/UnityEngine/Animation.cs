@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: legacy Animation, and Animator with its parameters only.
+// Stands in for the Unity engine: legacy Animation, and Animator, which keeps nothing.
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
@@ -8,37 +8,32 @@ namespace UnityEngine
 
 	public class AnimationClip : Object
 	{
-		public float length = 1f;
 	}
 
 	public class AnimationState
 	{
-		public float speed = 1f, time, length = 1f;
+		public float speed = 1f, time;
 		internal bool playing;
-		public float normalizedTime { get { return time / length; } set { time = value * length; } }
+		// Clips last 1 s.
+		public float normalizedTime { get { return time; } }
 	}
 
 	public class Animation : Behaviour
 	{
 		public WrapMode wrapMode;
-		// Clip lengths by name, shared with clones; the states are each component's own.
-		Dictionary<string, float> clips = new Dictionary<string, float>();
+		// Clip names, shared with clones; the states are each component's own.
+		HashSet<string> clips = new HashSet<string>();
 		static ConditionalWeakTable<Animation, Dictionary<string, AnimationState>> all = new ConditionalWeakTable<Animation, Dictionary<string, AnimationState>>();
 		Dictionary<string, AnimationState> States { get { return all.GetValue(this, a => new Dictionary<string, AnimationState>()); } }
 
-		public void AddClip(AnimationClip clip, string name) { clips[name] = clip.length; }
+		public void AddClip(AnimationClip clip, string name) { clips.Add(name); }
 		public int GetClipCount() { return clips.Count; }
 
-		// A clip not added yet gets a state of 1 s.
 		public AnimationState this[string name]
 		{
 			get
 			{
-				if (!States.TryGetValue(name, out AnimationState s))
-				{
-					if (!clips.TryGetValue(name, out float len)) clips[name] = len = 1f;
-					States[name] = s = new AnimationState { length = len };
-				}
+				if (!States.TryGetValue(name, out AnimationState s)) States[name] = s = new AnimationState();
 				return s;
 			}
 		}
@@ -63,7 +58,7 @@ namespace UnityEngine
 				if (s.playing)
 				{
 					s.time += dt * s.speed;
-					if (s.time >= s.length && wrapMode != WrapMode.Loop) Stop(s);
+					if (s.time >= 1 && wrapMode != WrapMode.Loop) Stop(s);
 				}
 		}
 	}
@@ -74,9 +69,7 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		Dictionary<string, bool> bools = new Dictionary<string, bool>();
-		public void SetBool(string name, bool value) { bools[name] = value; }
-		public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
+		public void SetBool(string name, bool value) { }
 		public static int StringToHash(string name) { return name.GetHashCode(); }
 	}
 }

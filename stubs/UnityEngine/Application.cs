@@ -8,26 +8,20 @@ namespace UnityEngine
 	{
 		static List<string> names = new List<string>();
 		static List<Action> builders = new List<Action>();
-		static bool building;
 		internal static string pending;
 		public static int targetFrameRate = -1;
 		public static int loadedLevel { get; private set; }
 		public static string loadedLevelName { get; private set; }
 
-		// Scene index = order of registration; registering a name again replaces its builder.
-		public static void RegisterScene(string name, Action build)
-		{
-			int i = names.IndexOf(name);
-			if (i >= 0) builders[i] = build;
-			else { names.Add(name); builders.Add(build); }
-		}
+		// Scene index = order of registration.
+		public static void RegisterScene(string name, Action build) { names.Add(name); builders.Add(build); }
 
-		public static void LoadLevel(int index) { LoadLevel(index >= 0 && index < names.Count ? names[index] : index.ToString()); }
+		public static void LoadLevel(int index) { LoadLevel(names[index]); }
 
 		// From a script during a frame, the load happens at the end of that frame.
 		public static void LoadLevel(string name)
 		{
-			if (PlayerLoop.inFrame || building) pending = name;
+			if (PlayerLoop.inFrame) pending = name;
 			else Load(name);
 		}
 
@@ -38,9 +32,7 @@ namespace UnityEngine
 			loadedLevel = i;
 			loadedLevelName = name;
 			if (i < 0) { Console.Out.WriteLine("Scene " + name + " not found: empty scene"); return; }
-			building = true;
-			try { builders[i](); }
-			finally { building = false; }
+			builders[i]();
 		}
 	}
 }

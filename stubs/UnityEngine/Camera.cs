@@ -4,8 +4,7 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public Rect rect = new Rect(0, 0, 1, 1);
-		public bool orthographic;
-		public float orthographicSize = 5f, fieldOfView = 60f;
+		public float orthographicSize = 5f;
 
 		// The first active object tagged MainCamera.
 		public static Camera main
@@ -17,18 +16,15 @@ namespace UnityEngine
 		{
 			Vector3 l = Quaternion.Inverse(transform.rotation) * (p - transform.position);
 			float w = rect.width * Screen.width, h = rect.height * Screen.height;
-			float half = orthographic ? orthographicSize : l.z * System.MathF.Tan(fieldOfView * System.MathF.PI / 360f);
+			// Perspective, a field of view of 60 degrees.
+			float half = l.z * System.MathF.Tan(60f * System.MathF.PI / 360f);
 			return new Vector3(rect.x * Screen.width + (l.x / (half * w / h) + 1) * w / 2, rect.y * Screen.height + (l.y / half + 1) * h / 2, l.z);
 		}
 	}
 
-	public class Renderer : Component
+	public class MeshRenderer : Component
 	{
 		public bool enabled = true;
-	}
-
-	public class MeshRenderer : Renderer
-	{
 	}
 
 	public class Material : Object
@@ -42,9 +38,8 @@ namespace UnityEngine
 	public static class Gizmos
 	{
 		public static Color color;
-		// The last sphere drawn.
-		public static Vector3 sphereCenter;
+		// The radius of the last sphere drawn.
 		public static float sphereRadius;
-		public static void DrawSphere(Vector3 center, float radius) { sphereCenter = center; sphereRadius = radius; }
+		public static void DrawSphere(Vector3 center, float radius) { sphereRadius = radius; }
 	}
 }

@@ -6,13 +6,12 @@ namespace UnityEngine
 		internal GameObject go;
 		public GameObject gameObject { get { return go; } }
 		public Transform transform { get { return go.transform; } }
-		public string tag { get { return go.tag; } set { go.tag = value; } }
-		public override string name { get { return go.name; } set { go.name = value; } }
+		public string tag { get { return go.tag; } }
+		public override string name { get { return go.name; } }
 
 		public T GetComponent<T>() { return go.GetComponent<T>(); }
 		public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
-		public void SendMessage(string methodName, object value = null) { go.SendMessage(methodName, value); }
-		public void BroadcastMessage(string methodName, object value = null) { go.BroadcastMessage(methodName, value); }
+		public void BroadcastMessage(string methodName) { go.BroadcastMessage(methodName); }
 
 		// Called by the loop once a frame on each enabled component of an active scene object.
 		internal virtual void EngineTick(float dt) { }

@@ -1,23 +1,20 @@
-// Stands in for the Unity engine: YieldInstruction, WaitForSeconds and Coroutine.
+// Stands in for the Unity engine: WaitForSeconds and Coroutine.
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class YieldInstruction { }
-
 	// Waits in scaled game time.
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal MonoBehaviour owner;
 		internal string name;
-		internal Stack<IEnumerator> stack = new Stack<IEnumerator>();
+		internal IEnumerator e;
 		internal double wake;
 		internal Coroutine wait;
 		internal bool done;

@@ -12,7 +12,7 @@ namespace UnityEngine
 		public string tag = "Untagged";
 		public GameObject gameObject { get { return this; } }
 
-		public GameObject(string name = "New Game Object")
+		public GameObject(string name)
 		{
 			this.name = name;
 			transform = new Transform();
@@ -87,12 +87,12 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public void SendMessage(string methodName, object value = null) { PlayerLoop.Send(this, methodName, value); }
+		public void SendMessage(string methodName) { PlayerLoop.Send(this, methodName, null); }
 
-		public void BroadcastMessage(string methodName, object value = null)
+		public void BroadcastMessage(string methodName)
 		{
-			PlayerLoop.Send(this, methodName, value);
-			foreach (Transform k in transform.kids.ToArray()) k.gameObject.BroadcastMessage(methodName, value);
+			PlayerLoop.Send(this, methodName, null);
+			foreach (Transform k in transform.kids.ToArray()) k.gameObject.BroadcastMessage(methodName);
 		}
 
 		// Active scene objects only.

@@ -12,12 +12,11 @@ namespace UnityEngine
 		public static Vector3 acceleration { get; private set; }
 		public static bool GetKey(KeyCode k) { return held.Contains(k); }
 		public static bool GetKeyDown(KeyCode k) { return down.Contains(k); }
-		public static bool GetKeyUp(KeyCode k) { return up.Contains(k); }
 		// As Unity's, mouse buttons count as keys.
 		public static bool anyKeyDown { get { return down.Count > 0; } }
 		public static bool GetMouseButton(int b) { return GetKey(KeyCode.Mouse0 + b); }
 		public static bool GetMouseButtonDown(int b) { return GetKeyDown(KeyCode.Mouse0 + b); }
-		public static bool GetMouseButtonUp(int b) { return GetKeyUp(KeyCode.Mouse0 + b); }
+		public static bool GetMouseButtonUp(int b) { return up.Contains(KeyCode.Mouse0 + b); }
 
 		public static void SetKey(KeyCode k, bool d) { if (d ? held.Add(k) : held.Remove(k)) (d ? down : up).Add(k); }
 		public static void SetMouseButton(int b, bool d) { SetKey(KeyCode.Mouse0 + b, d); }

@@ -27,7 +27,6 @@ namespace UnityEngine
 		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-		public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
@@ -36,7 +35,6 @@ namespace UnityEngine
 
 	public struct Vector4
 	{
-		public float x, y, z, w;
 	}
 
 	// Unity's conventions: left-handed, Euler angles in degrees applied z, then x, then y.
@@ -66,10 +64,9 @@ namespace UnityEngine
 
 		public static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
 
-		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
-		public static Quaternion LookRotation(Vector3 forward, Vector3 up)
+		public static Quaternion LookRotation(Vector3 forward)
 		{
-			Vector3 f = forward.normalized, r = Vector3.Cross(up, f).normalized;
+			Vector3 f = forward.normalized, r = Vector3.Cross(Vector3.up, f).normalized;
 			if (f.magnitude == 0) return identity;
 			if (r.magnitude == 0) r = Vector3.Cross(Vector3.forward, f).normalized;
 			Vector3 u = Vector3.Cross(f, r);
@@ -107,7 +104,7 @@ namespace UnityEngine
 	public struct Color
 	{
 		public float r, g, b, a;
-		public Color(float r, float g, float b, float a = 1f) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color(float r, float g, float b) { this.r = r; this.g = g; this.b = b; a = 1f; }
 		public static Color white { get { return new Color(1, 1, 1); } }
 		public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
 	}

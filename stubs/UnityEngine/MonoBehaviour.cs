@@ -13,9 +13,7 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName, object value = null)
 		{
-			System.Reflection.MethodInfo mi = PlayerLoop.Method(GetType(), methodName);
-			if (mi == null) { System.Console.Error.WriteLine("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-			return PlayerLoop.StartRoutine(this, PlayerLoop.Call(this, mi, value) as IEnumerator, methodName);
+			return PlayerLoop.StartRoutine(this, PlayerLoop.Call(this, PlayerLoop.Method(GetType(), methodName), value) as IEnumerator, methodName);
 		}
 
 		// By name it stops only coroutines started by that name, as Unity's.

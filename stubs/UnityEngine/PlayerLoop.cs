@@ -20,7 +20,7 @@ namespace UnityEngine
 		internal static List<Rigidbody> bodies = new List<Rigidbody>();
 		internal static List<(MonoBehaviour b, string m, double t)> invokes = new List<(MonoBehaviour, string, double)>();
 		static List<Coroutine> routines = new List<Coroutine>();
-		static List<(Object o, double t)> destroys = new List<(Object, double)>();
+		static List<Object> destroys = new List<Object>();
 		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 		static Dictionary<Type, Messages> types = new Dictionary<Type, Messages>();
 		internal static bool inFrame, inFixed;
@@ -157,48 +157,34 @@ namespace UnityEngine
 
 		internal static Coroutine StartRoutine(MonoBehaviour b, IEnumerator e, string name)
 		{
-			if (e == null) return null;
 			if (!b.gameObject.activeInHierarchy)
 			{
 				Console.Error.WriteLine("Coroutine couldn't be started because the the game object '" + b.name + "' is inactive!");
 				return null;
 			}
 			Coroutine c = new Coroutine { owner = b, name = name };
-			c.stack.Push(e);
+			c.e = e;
 			routines.Add(c);
 			Step(c);
 			return c;
 		}
 
 		// Runs the coroutine to its next yield: null or a number waits a frame, WaitForSeconds
-		// waits in game time, a Coroutine waits for its end, an IEnumerator runs nested.
+		// waits in game time, a Coroutine waits for its end.
 		static void Step(Coroutine c)
 		{
 			c.frame = frame;
 			c.wake = 0;
-			while (true)
+			bool more = false;
+			try { more = c.e.MoveNext(); }
+			catch (Exception x)
 			{
-				IEnumerator e = c.stack.Peek();
-				bool more = false;
-				try { more = e.MoveNext(); }
-				catch (Exception x)
-				{
-					Console.Error.WriteLine(x.GetType().Name + ": " + x.Message + " (coroutine of " + c.owner.GetType().Name + ") " + x.StackTrace?.Split('\n')[0].Trim());
-					c.done = true;
-				}
-				if (c.done) return;
-				if (!more)
-				{
-					c.stack.Pop();
-					if (c.stack.Count == 0) { c.done = true; return; }
-					continue;
-				}
-				object y = e.Current;
-				if (y is IEnumerator n) { c.stack.Push(n); continue; }
-				if (y is WaitForSeconds w) c.wake = Time.now + w.seconds;
-				else if (y is Coroutine o) c.wait = o;
-				return;
+				Console.Error.WriteLine(x.GetType().Name + ": " + x.Message + " (coroutine of " + c.owner.GetType().Name + ") " + x.StackTrace?.Split('\n')[0].Trim());
 			}
+			if (c.done || !more) { c.done = true; return; }
+			object y = c.e.Current;
+			if (y is WaitForSeconds w) c.wake = Time.now + w.seconds;
+			else if (y is Coroutine o) c.wait = o;
 		}
 
 		static void RunRoutines()
@@ -236,20 +222,17 @@ namespace UnityEngine
 				else if (!v.b.dead && Method(v.b.GetType(), v.m) is MethodInfo m) Call(v.b, m, null);
 		}
 
-		internal static void Destroy(Object o, float t)
+		internal static void Destroy(Object o)
 		{
-			if (!(o is null)) destroys.Add((o, Time.now + t));
+			if (!(o is null)) destroys.Add(o);
 		}
 
 		static void RunDestroys()
 		{
-			List<(Object o, double t)> all = destroys;
-			destroys = new List<(Object, double)>();
-			bool any = false;
-			foreach (var d in all)
-				if (d.t > Time.now + eps) destroys.Add(d);
-				else { Kill(d.o); any = true; }
-			if (any) Sweep();
+			List<Object> all = destroys;
+			destroys = new List<Object>();
+			foreach (Object o in all) Kill(o);
+			if (all.Count > 0) Sweep();
 		}
 
 		static void Kill(Object o)

@@ -10,6 +10,6 @@ namespace UnityEngine
 
 	public static class SleepTimeout
 	{
-		public const int NeverSleep = -1, SystemSetting = -2;
+		public const int NeverSleep = -1;
 	}
 }

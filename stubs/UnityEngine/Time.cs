@@ -6,7 +6,6 @@ namespace UnityEngine
 		internal static double now;
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
-		public static float time { get { return (float)now; } }
 		// Inside FixedUpdate it is the fixed step, as Unity's.
 		public static float deltaTime { get { return PlayerLoop.inFixed ? fixedDeltaTime : timeScale / 60f; } }
 		public static float smoothDeltaTime { get { return deltaTime; } }

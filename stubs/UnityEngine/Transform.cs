@@ -29,8 +29,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 
 		public Vector3 forward { get { return rotation * new Vector3(0, 0, 1); } }
-		public Vector3 right { get { return rotation * new Vector3(1, 0, 0); } }
-		public Vector3 up { get { return rotation * new Vector3(0, 1, 0); } }
 
 		// Keeps the world position, rotation and scale, as Unity's.
 		public Transform parent

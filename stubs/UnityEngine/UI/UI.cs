@@ -16,9 +16,8 @@ namespace UnityEngine.UI
 	{
 		public Events.UnityEvent onClick = new Events.UnityEvent();
 		public bool interactable = true;
-		Image img;
-		// The Image on the same object unless one is set, as the editor wires it.
-		public Image image { get { return img ?? GetComponent<Image>(); } set { img = value; } }
+		// The Image on the same object, as the editor wires it.
+		public Image image { get { return GetComponent<Image>(); } }
 	}
 
 	public class Toggle : MonoBehaviour
