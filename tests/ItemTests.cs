@@ -58,7 +58,7 @@ public class ItemTests
 		Assert.True(G.coin > 0);
 		Assert.Equal(G.coin.ToString(), Txt("CurCoins"));
 		Assert.Equal((int)G.coin, gameDb.getLevel1Coin());
-		Assert.True(PlayerPrefs.GetInt("level1Star", -1) >= 0);
+		Assert.Equal(2, PlayerPrefs.GetInt("level1Star", -1));
 		Assert.Equal("", Play.Errors);
 	}
 
