@@ -89,6 +89,9 @@ public class Controller : MonoBehaviour
 
 	[HideInInspector]
 	public float timeJump;
+
+	[HideInInspector]
+	public float timeDoubleJump;
 	
 	bool RockBlastDone;
 
@@ -743,10 +746,6 @@ public class Controller : MonoBehaviour
 		slowPower_particle.SetActive(true);
 		SlowSpeed (GameAttribute.gameAttribute.starterSpeed,20f);
 	}
-	/// <summary>
-	/// timeJump also times the double jump in JumpDouble, so starting either one overwrites the
-	/// other's remaining time.
-	/// </summary>
 	public void SlowSpeed(float speed, float time){
 		// StopCoroutine by name stops only coroutines started by name, which is how
 		// CancelSlowSpeed is started. A restart therefore resets the timer instead of running a
@@ -770,13 +769,12 @@ public class Controller : MonoBehaviour
 		GameAttribute.gameAttribute.PowerUpActive = false;
 		int cntAdd=0;
 		GameAttribute.gameAttribute.speed = GameAttribute.gameAttribute.starterSpeed;
-		while(cntAdd < GameController.instace.countAddSpeed + 1){
+		while(cntAdd < GameController.instace.countAddSpeed){
 			GameAttribute.gameAttribute.speed += GameController.instace.speedAdd;
 			cntAdd ++;
 		}
 		slowSpeedActive = false;
 		SlowPowerUp.SetActive(false);  
-		GameAttribute.gameAttribute.speed = GameAttribute.gameAttribute.starterSpeed;
 		GameAttribute.gameAttribute.powerUpActiveCnt = 15;
 		PowerUpManager.instance.but[3].gameObject.active = false;
         slowPower_particle.SetActive(false);
@@ -1218,7 +1216,7 @@ public class Controller : MonoBehaviour
 						transform.eulerAngles = tmpPos;
 
 						tmpPos = CameraFollow.instace.transform.position;
-						tmpPos.z = posMiddleRef;
+						tmpPos.x = posMiddleRef;
 						CameraFollow.instace.transform.position = tmpPos;
 						tmpPos = CameraFollow.instace.transform.eulerAngles;
 						tmpPos.y = 0f;
@@ -1285,7 +1283,7 @@ public class Controller : MonoBehaviour
 						transform.eulerAngles = tmpPos;
 
 						tmpPos = CameraFollow.instace.transform.position;
-						tmpPos.z = posMiddleRef;
+						tmpPos.x = posMiddleRef;
 						CameraFollow.instace.transform.position = tmpPos;
 						tmpPos = CameraFollow.instace.transform.eulerAngles;
 						tmpPos.y = 0f;
@@ -2286,7 +2284,7 @@ public class Controller : MonoBehaviour
 				
 				transform.rotation = Quaternion.Euler (0f, 90f, -Input.acceleration.x * 50f) ; 
 			}else if(!turnCol){
-				transform.rotation = Quaternion.Euler (0f, 0f, 0f); 
+				transform.rotation = Quaternion.Euler (0f, 90f, 0f); 
 			}
 			
 		}else if(moveStyle == MOVING_LEFT)
@@ -2301,7 +2299,7 @@ public class Controller : MonoBehaviour
 				
 				transform.rotation = Quaternion.Euler (0f, -90f, -Input.acceleration.x * 50f) ; 
 			}else if(!turnCol){
-				transform.rotation = Quaternion.Euler (0f, 0f, 0f); 
+				transform.rotation = Quaternion.Euler (0f, -90f, 0f); 
 			}
 		}
 		
@@ -2456,6 +2454,7 @@ public class Controller : MonoBehaviour
 	{	
 		AnimationController.instance.SwitchState(JumpAnim);
 		moveDir.y += jumpValue;
+		jumpSecond = isDoubleJump;
 	}
 	
 	void Slide()
@@ -2946,13 +2945,13 @@ public class Controller : MonoBehaviour
 		StopCoroutine ("CancleJumpDouble");	
 		isDoubleJump = true;
 		
-		timeJump = time;
+		timeDoubleJump = time;
 		
 		StartCoroutine ("CancleJumpDouble");		
 	}
 	private IEnumerator CancleJumpDouble(){
-		while (timeJump > 0) {
-			timeJump -= 1f * Time.deltaTime;
+		while (timeDoubleJump > 0) {
+			timeDoubleJump -= 1f * Time.deltaTime;
 			yield return 0;		
 		}
 		GameAttribute.gameAttribute.doubleJump = false;

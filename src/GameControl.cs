@@ -147,7 +147,7 @@ public class GameControl : MonoBehaviour {
 	int level5Star1Val = 500;
 	int level6Star3Val = 1500;
 	int level6Star2Val = 1000;
-	int level6Star1Val = 1500;
+	int level6Star1Val = 500;
 	int level7Star3Val = 1500;
 	int level7Star2Val = 1000;
 	int level7Star1Val = 500;
@@ -304,8 +304,8 @@ public class GameControl : MonoBehaviour {
 	
 		});
 
-		// This sets the same flag as the interstitial button. The reward is 50 coins, granted when
-		// the video plugin reports AdClosed in Update.
+		// This sets the same flag as the interstitial button; showing the video clears it. The
+		// reward is 50 coins, granted when the video plugin reports AdClosed in Update.
 		Free50Coins.onClick.AddListener(() => {
 			FreeCoinsFlag = true;
 			StartCoroutine ("startVideoAd");
@@ -610,9 +610,8 @@ public class GameControl : MonoBehaviour {
 
 
 
-		// Levels n, n+10 and n+20 add to the same LevelN coin store, with n from 1 to 10. The star
-		// check still runs for the actual level number. A currlevel outside 1 to 30 credits
-		// nothing.
+		// Each level adds to its own coin store, which its star check reads. A currlevel outside 1
+		// to 30 credits nothing.
 		switch (BgWorld.instance.currlevel) {
 				case 1:
 				gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
@@ -655,83 +654,83 @@ public class GameControl : MonoBehaviour {
 				checkLevel10Stars ();
 					break;
 				case 11:
-				gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
+				gameDb.setLevel11Coin (gameDb.getLevel11Coin () + (int)fPlayerScore);
 				checkLevel11Stars ();
 				break;
 			case 12:
-				gameDb.setLevel2Coin (gameDb.getLevel2Coin () + (int)fPlayerScore);
+				gameDb.setLevel12Coin (gameDb.getLevel12Coin () + (int)fPlayerScore);
 				checkLevel12Stars ();
 				break;
 			case 13:
-				gameDb.setLevel3Coin (gameDb.getLevel3Coin () + (int)fPlayerScore);
+				gameDb.setLevel13Coin (gameDb.getLevel13Coin () + (int)fPlayerScore);
 				checkLevel13Stars ();
 				break;
 			case 14:
-				gameDb.setLevel4Coin (gameDb.getLevel4Coin () + (int)fPlayerScore);
+				gameDb.setLevel14Coin (gameDb.getLevel14Coin () + (int)fPlayerScore);
 				checkLevel14Stars ();
 				break;
 			case 15:
-				gameDb.setLevel5Coin (gameDb.getLevel5Coin () + (int)fPlayerScore);
+				gameDb.setLevel15Coin (gameDb.getLevel15Coin () + (int)fPlayerScore);
 				checkLevel15Stars ();
 				break;
 			case 16:
-				gameDb.setLevel6Coin (gameDb.getLevel6Coin () + (int)fPlayerScore);
+				gameDb.setLevel16Coin (gameDb.getLevel16Coin () + (int)fPlayerScore);
 				checkLevel16Stars ();
 				break;
 			case 17:
-				gameDb.setLevel7Coin (gameDb.getLevel7Coin () + (int)fPlayerScore);
+				gameDb.setLevel17Coin (gameDb.getLevel17Coin () + (int)fPlayerScore);
 				checkLevel17Stars ();
 				break;
 			case 18:
-				gameDb.setLevel8Coin (gameDb.getLevel8Coin () + (int)fPlayerScore);
+				gameDb.setLevel18Coin (gameDb.getLevel18Coin () + (int)fPlayerScore);
 				checkLevel18Stars ();
 				break;
 			case 19:
-				gameDb.setLevel9Coin (gameDb.getLevel9Coin () + (int)fPlayerScore);
+				gameDb.setLevel19Coin (gameDb.getLevel19Coin () + (int)fPlayerScore);
 				checkLevel19Stars ();
 				break;
 			case 20:
-				gameDb.setLevel10Coin (gameDb.getLevel10Coin () + (int)fPlayerScore);
+				gameDb.setLevel20Coin (gameDb.getLevel20Coin () + (int)fPlayerScore);
 				checkLevel20Stars ();
 				break;
 			case 21:
-				gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
+				gameDb.setLevel21Coin (gameDb.getLevel21Coin () + (int)fPlayerScore);
 				checkLevel21Stars ();
 				break;
 			case 22:
-				gameDb.setLevel2Coin (gameDb.getLevel2Coin () + (int)fPlayerScore);
+				gameDb.setLevel22Coin (gameDb.getLevel22Coin () + (int)fPlayerScore);
 				checkLevel22Stars ();
 				break;
 			case 23:
-				gameDb.setLevel3Coin (gameDb.getLevel3Coin () + (int)fPlayerScore);
+				gameDb.setLevel23Coin (gameDb.getLevel23Coin () + (int)fPlayerScore);
 				checkLevel23Stars ();
 				break;
 			case 24:
-				gameDb.setLevel4Coin (gameDb.getLevel4Coin () + (int)fPlayerScore);
+				gameDb.setLevel24Coin (gameDb.getLevel24Coin () + (int)fPlayerScore);
 				checkLevel24Stars ();
 				break;
 			case 25:
-				gameDb.setLevel5Coin (gameDb.getLevel5Coin () + (int)fPlayerScore);
+				gameDb.setLevel25Coin (gameDb.getLevel25Coin () + (int)fPlayerScore);
 				checkLevel25Stars ();
 				break;
 			case 26:
-				gameDb.setLevel6Coin (gameDb.getLevel6Coin () + (int)fPlayerScore);
+				gameDb.setLevel26Coin (gameDb.getLevel26Coin () + (int)fPlayerScore);
 				checkLevel26Stars ();
 				break;
 			case 27:
-				gameDb.setLevel7Coin (gameDb.getLevel7Coin () + (int)fPlayerScore);
+				gameDb.setLevel27Coin (gameDb.getLevel27Coin () + (int)fPlayerScore);
 				checkLevel27Stars ();
 				break;
 			case 28:
-				gameDb.setLevel8Coin (gameDb.getLevel8Coin () + (int)fPlayerScore);
+				gameDb.setLevel28Coin (gameDb.getLevel28Coin () + (int)fPlayerScore);
 				checkLevel28Stars ();
 				break;
 			case 29:
-				gameDb.setLevel9Coin (gameDb.getLevel9Coin () + (int)fPlayerScore);
+				gameDb.setLevel29Coin (gameDb.getLevel29Coin () + (int)fPlayerScore);
 				checkLevel29Stars ();
 				break;
 			case 30:
-				gameDb.setLevel10Coin (gameDb.getLevel10Coin () + (int)fPlayerScore);
+				gameDb.setLevel30Coin (gameDb.getLevel30Coin () + (int)fPlayerScore);
 				checkLevel30Stars ();
 				break;
 				}
@@ -806,6 +805,7 @@ public class GameControl : MonoBehaviour {
 
 		if (AdmobPluginVideo.instance.Adloaded) {
 			AdmobPluginVideo.instance.Adloaded = false;
+			FreeCoinsFlag = false;
 			showVideoAd ();
 		}
 
@@ -1041,6 +1041,7 @@ public class GameControl : MonoBehaviour {
 		
 		GameAttribute.gameAttribute.Pause (true);
 		GameAttribute.gameAttribute.Reset ();
+		pauseButtonPressed = false;
 
 		PowerUpActivation();
 		shieldPowCount.text = string.Empty + shieldCount; 
@@ -1141,8 +1142,7 @@ public class GameControl : MonoBehaviour {
 
 
 
-		// This follows the same mapping as moveToLevel. Levels 11 to 30 add to the store of level
-		// (level-1)%10+1.
+		// This follows the same mapping as moveToLevel: each level adds to its own store.
 		switch (BgWorld.instance.currlevel) {
 		case 1:
 			gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
@@ -1185,83 +1185,83 @@ public class GameControl : MonoBehaviour {
 			checkLevel10Stars ();
 			break;
 		case 11:
-			gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
+			gameDb.setLevel11Coin (gameDb.getLevel11Coin () + (int)fPlayerScore);
 			checkLevel11Stars ();
 			break;
 		case 12:
-			gameDb.setLevel2Coin (gameDb.getLevel2Coin () + (int)fPlayerScore);
+			gameDb.setLevel12Coin (gameDb.getLevel12Coin () + (int)fPlayerScore);
 			checkLevel12Stars ();
 			break;
 		case 13:
-			gameDb.setLevel3Coin (gameDb.getLevel3Coin () + (int)fPlayerScore);
+			gameDb.setLevel13Coin (gameDb.getLevel13Coin () + (int)fPlayerScore);
 			checkLevel13Stars ();
 			break;
 		case 14:
-			gameDb.setLevel4Coin (gameDb.getLevel4Coin () + (int)fPlayerScore);
+			gameDb.setLevel14Coin (gameDb.getLevel14Coin () + (int)fPlayerScore);
 			checkLevel14Stars ();
 			break;
 		case 15:
-			gameDb.setLevel5Coin (gameDb.getLevel5Coin () + (int)fPlayerScore);
+			gameDb.setLevel15Coin (gameDb.getLevel15Coin () + (int)fPlayerScore);
 			checkLevel15Stars ();
 			break;
 		case 16:
-			gameDb.setLevel6Coin (gameDb.getLevel6Coin () + (int)fPlayerScore);
+			gameDb.setLevel16Coin (gameDb.getLevel16Coin () + (int)fPlayerScore);
 			checkLevel16Stars ();
 			break;
 		case 17:
-			gameDb.setLevel7Coin (gameDb.getLevel7Coin () + (int)fPlayerScore);
+			gameDb.setLevel17Coin (gameDb.getLevel17Coin () + (int)fPlayerScore);
 			checkLevel17Stars ();
 			break;
 		case 18:
-			gameDb.setLevel8Coin (gameDb.getLevel8Coin () + (int)fPlayerScore);
+			gameDb.setLevel18Coin (gameDb.getLevel18Coin () + (int)fPlayerScore);
 			checkLevel18Stars ();
 			break;
 		case 19:
-			gameDb.setLevel9Coin (gameDb.getLevel9Coin () + (int)fPlayerScore);
+			gameDb.setLevel19Coin (gameDb.getLevel19Coin () + (int)fPlayerScore);
 			checkLevel19Stars ();
 			break;
 		case 20:
-			gameDb.setLevel10Coin (gameDb.getLevel10Coin () + (int)fPlayerScore);
+			gameDb.setLevel20Coin (gameDb.getLevel20Coin () + (int)fPlayerScore);
 			checkLevel20Stars ();
 			break;
 		case 21:
-			gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
+			gameDb.setLevel21Coin (gameDb.getLevel21Coin () + (int)fPlayerScore);
 			checkLevel21Stars ();
 			break;
 		case 22:
-			gameDb.setLevel2Coin (gameDb.getLevel2Coin () + (int)fPlayerScore);
+			gameDb.setLevel22Coin (gameDb.getLevel22Coin () + (int)fPlayerScore);
 			checkLevel22Stars ();
 			break;
 		case 23:
-			gameDb.setLevel3Coin (gameDb.getLevel3Coin () + (int)fPlayerScore);
+			gameDb.setLevel23Coin (gameDb.getLevel23Coin () + (int)fPlayerScore);
 			checkLevel23Stars ();
 			break;
 		case 24:
-			gameDb.setLevel4Coin (gameDb.getLevel4Coin () + (int)fPlayerScore);
+			gameDb.setLevel24Coin (gameDb.getLevel24Coin () + (int)fPlayerScore);
 			checkLevel24Stars ();
 			break;
 		case 25:
-			gameDb.setLevel5Coin (gameDb.getLevel5Coin () + (int)fPlayerScore);
+			gameDb.setLevel25Coin (gameDb.getLevel25Coin () + (int)fPlayerScore);
 			checkLevel25Stars ();
 			break;
 		case 26:
-			gameDb.setLevel6Coin (gameDb.getLevel6Coin () + (int)fPlayerScore);
+			gameDb.setLevel26Coin (gameDb.getLevel26Coin () + (int)fPlayerScore);
 			checkLevel26Stars ();
 			break;
 		case 27:
-			gameDb.setLevel7Coin (gameDb.getLevel7Coin () + (int)fPlayerScore);
+			gameDb.setLevel27Coin (gameDb.getLevel27Coin () + (int)fPlayerScore);
 			checkLevel27Stars ();
 			break;
 		case 28:
-			gameDb.setLevel8Coin (gameDb.getLevel8Coin () + (int)fPlayerScore);
+			gameDb.setLevel28Coin (gameDb.getLevel28Coin () + (int)fPlayerScore);
 			checkLevel28Stars ();
 			break;
 		case 29:
-			gameDb.setLevel9Coin (gameDb.getLevel9Coin () + (int)fPlayerScore);
+			gameDb.setLevel29Coin (gameDb.getLevel29Coin () + (int)fPlayerScore);
 			checkLevel29Stars ();
 			break;
 		case 30:
-			gameDb.setLevel10Coin (gameDb.getLevel10Coin () + (int)fPlayerScore);
+			gameDb.setLevel30Coin (gameDb.getLevel30Coin () + (int)fPlayerScore);
 			checkLevel30Stars ();
 			break;
 			
@@ -1357,83 +1357,83 @@ public class GameControl : MonoBehaviour {
 			checkLevel10Stars ();
 			break;
 		case 11:
-			gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
+			gameDb.setLevel11Coin (gameDb.getLevel11Coin () + (int)fPlayerScore);
 			checkLevel11Stars ();
 			break;
 		case 12:
-			gameDb.setLevel2Coin (gameDb.getLevel2Coin () + (int)fPlayerScore);
+			gameDb.setLevel12Coin (gameDb.getLevel12Coin () + (int)fPlayerScore);
 			checkLevel12Stars ();
 			break;
 		case 13:
-			gameDb.setLevel3Coin (gameDb.getLevel3Coin () + (int)fPlayerScore);
+			gameDb.setLevel13Coin (gameDb.getLevel13Coin () + (int)fPlayerScore);
 			checkLevel13Stars ();
 			break;
 		case 14:
-			gameDb.setLevel4Coin (gameDb.getLevel4Coin () + (int)fPlayerScore);
+			gameDb.setLevel14Coin (gameDb.getLevel14Coin () + (int)fPlayerScore);
 			checkLevel14Stars ();
 			break;
 		case 15:
-			gameDb.setLevel5Coin (gameDb.getLevel5Coin () + (int)fPlayerScore);
+			gameDb.setLevel15Coin (gameDb.getLevel15Coin () + (int)fPlayerScore);
 			checkLevel15Stars ();
 			break;
 		case 16:
-			gameDb.setLevel6Coin (gameDb.getLevel6Coin () + (int)fPlayerScore);
+			gameDb.setLevel16Coin (gameDb.getLevel16Coin () + (int)fPlayerScore);
 			checkLevel16Stars ();
 			break;
 		case 17:
-			gameDb.setLevel7Coin (gameDb.getLevel7Coin () + (int)fPlayerScore);
+			gameDb.setLevel17Coin (gameDb.getLevel17Coin () + (int)fPlayerScore);
 			checkLevel17Stars ();
 			break;
 		case 18:
-			gameDb.setLevel8Coin (gameDb.getLevel8Coin () + (int)fPlayerScore);
+			gameDb.setLevel18Coin (gameDb.getLevel18Coin () + (int)fPlayerScore);
 			checkLevel18Stars ();
 			break;
 		case 19:
-			gameDb.setLevel9Coin (gameDb.getLevel9Coin () + (int)fPlayerScore);
+			gameDb.setLevel19Coin (gameDb.getLevel19Coin () + (int)fPlayerScore);
 			checkLevel19Stars ();
 			break;
 		case 20:
-			gameDb.setLevel10Coin (gameDb.getLevel10Coin () + (int)fPlayerScore);
+			gameDb.setLevel20Coin (gameDb.getLevel20Coin () + (int)fPlayerScore);
 			checkLevel20Stars ();
 			break;
 		case 21:
-			gameDb.setLevel1Coin (gameDb.getLevel1Coin () + (int)fPlayerScore);
+			gameDb.setLevel21Coin (gameDb.getLevel21Coin () + (int)fPlayerScore);
 			checkLevel21Stars ();
 			break;
 		case 22:
-			gameDb.setLevel2Coin (gameDb.getLevel2Coin () + (int)fPlayerScore);
+			gameDb.setLevel22Coin (gameDb.getLevel22Coin () + (int)fPlayerScore);
 			checkLevel22Stars ();
 			break;
 		case 23:
-			gameDb.setLevel3Coin (gameDb.getLevel3Coin () + (int)fPlayerScore);
+			gameDb.setLevel23Coin (gameDb.getLevel23Coin () + (int)fPlayerScore);
 			checkLevel23Stars ();
 			break;
 		case 24:
-			gameDb.setLevel4Coin (gameDb.getLevel4Coin () + (int)fPlayerScore);
+			gameDb.setLevel24Coin (gameDb.getLevel24Coin () + (int)fPlayerScore);
 			checkLevel24Stars ();
 			break;
 		case 25:
-			gameDb.setLevel5Coin (gameDb.getLevel5Coin () + (int)fPlayerScore);
+			gameDb.setLevel25Coin (gameDb.getLevel25Coin () + (int)fPlayerScore);
 			checkLevel25Stars ();
 			break;
 		case 26:
-			gameDb.setLevel6Coin (gameDb.getLevel6Coin () + (int)fPlayerScore);
+			gameDb.setLevel26Coin (gameDb.getLevel26Coin () + (int)fPlayerScore);
 			checkLevel26Stars ();
 			break;
 		case 27:
-			gameDb.setLevel7Coin (gameDb.getLevel7Coin () + (int)fPlayerScore);
+			gameDb.setLevel27Coin (gameDb.getLevel27Coin () + (int)fPlayerScore);
 			checkLevel27Stars ();
 			break;
 		case 28:
-			gameDb.setLevel8Coin (gameDb.getLevel8Coin () + (int)fPlayerScore);
+			gameDb.setLevel28Coin (gameDb.getLevel28Coin () + (int)fPlayerScore);
 			checkLevel28Stars ();
 			break;
 		case 29:
-			gameDb.setLevel9Coin (gameDb.getLevel9Coin () + (int)fPlayerScore);
+			gameDb.setLevel29Coin (gameDb.getLevel29Coin () + (int)fPlayerScore);
 			checkLevel29Stars ();
 			break;
 		case 30:
-			gameDb.setLevel10Coin (gameDb.getLevel10Coin () + (int)fPlayerScore);
+			gameDb.setLevel30Coin (gameDb.getLevel30Coin () + (int)fPlayerScore);
 			checkLevel30Stars ();
 			break;
 			
@@ -1505,14 +1505,13 @@ public class GameControl : MonoBehaviour {
 	}
 
 	public void destroyVideoAd(){
-		// Destroy runs only while the plugin reports a loaded ad.
-		if (AdmobPluginVideo.instance != null && AdmobPluginVideo.instance.Adloaded) {
+		if (AdmobPluginVideo.instance != null) {
 			AdmobPluginVideo.instance.destroy ();
 		}
 	}
 
 	public void destroyIntersAd(){
-		if (AdMobPluginInterstitial.instance != null && AdMobPluginInterstitial.instance.Adloaded) {
+		if (AdMobPluginInterstitial.instance != null) {
 			AdMobPluginInterstitial.instance.destroy ();
 		}
 	}
@@ -2186,7 +2185,7 @@ public class GameControl : MonoBehaviour {
 		bool Mission2= missions.instance.Mission2Complete;
 		bool Mission3 = missions.instance.Mission3Complete;
 		
-		if (gameDb.getLevel3Coin () >= level13Star3Val) {
+		if (gameDb.getLevel13Coin () >= level13Star3Val) {
 			
 			if (Mission1 && Mission2 && Mission3) {
 				gameDb.setLevel13StarCound (6);
@@ -2294,7 +2293,7 @@ public class GameControl : MonoBehaviour {
 		bool Mission2= missions.instance.Mission2Complete;
 		bool Mission3 = missions.instance.Mission3Complete;
 		
-		if (gameDb.getLevel5Coin () >= level5Star3Val) {
+		if (gameDb.getLevel15Coin () >= level15Star3Val) {
 			
 			if (Mission1 && Mission2 && Mission3) {
 				gameDb.setLevel15StarCound (6);
@@ -2510,7 +2509,7 @@ public class GameControl : MonoBehaviour {
 		bool Mission2= missions.instance.Mission2Complete;
 		bool Mission3 = missions.instance.Mission3Complete;
 		
-		if (gameDb.getLevel9Coin () >= level9Star3Val) {
+		if (gameDb.getLevel19Coin () >= level19Star3Val) {
 			
 			if (Mission1 && Mission2 && Mission3) {
 				gameDb.setLevel19StarCound (6);
@@ -2792,7 +2791,7 @@ public class GameControl : MonoBehaviour {
 				gameDb.setLevel24StarCound (3);
 			}
 			
-		} else if (gameDb.getLevel4Coin () >= level4Star2Val) {
+		} else if (gameDb.getLevel24Coin () >= level24Star2Val) {
 			
 			if (Mission1 && Mission2 && Mission3) {
 				gameDb.setLevel24StarCound (5);
@@ -2857,7 +2856,7 @@ public class GameControl : MonoBehaviour {
 			} else {
 				gameDb.setLevel25StarCound (2);
 			}
-		} else if (gameDb.getLevel5Coin () >= level5Star1Val) {
+		} else if (gameDb.getLevel25Coin () >= level25Star1Val) {
 			
 			if (Mission1 && Mission2 && Mission3) {
 				gameDb.setLevel25StarCound (4);

@@ -1719,7 +1719,7 @@ public class GameWorld : MonoBehaviour
 			{
 				if(qHurdle[sm].hurdle[i].itemObj[j] != null)
 				{
-					Destroy(qHurdle[sm].hurdle[i].itemObj[j]);
+					Destroy(qHurdle[sm].hurdle[i].itemObj[j].gameObject);
 				}
 			}
 			if(qHurdle[sm].hurdle[i] != null)
@@ -1734,7 +1734,7 @@ public class GameWorld : MonoBehaviour
 			{
 				if(qHurdle[sm].coinGrp[i].itemObj[j] != null)
 				{
-					Destroy(qHurdle[sm].coinGrp[i].itemObj[j]);
+					Destroy(qHurdle[sm].coinGrp[i].itemObj[j].gameObject);
 				}
 			}
 			if(qHurdle[sm].coinGrp[i] != null)

@@ -123,14 +123,14 @@ public class PowerUpManager : MonoBehaviour {
 		but [3].gameObject.active = true;
 		tex[3].text="15";
 
-		// The free use is consumed here whether or not coins are also charged below.
+		// The free use is taken first; coins are charged only once it is gone.
 		if(gameDb.getMagpowerupFirstTime().Equals("false"))
 		{
 			gameDb.setMagpowerupFirstTime("true");
 		}
 		// Coins are deducted only when the balance covers the price, so it cannot go negative
 		// here.
-		if(gameDb.getTotalCoin()>=magnetVal)
+		else if(gameDb.getTotalCoin()>=magnetVal)
 		{
 			// The literal 200 is separate from magnetVal, so a price change must update both.
 			gameDb.setTotalCoin(gameDb.getTotalCoin()-200);
@@ -161,7 +161,7 @@ public class PowerUpManager : MonoBehaviour {
 		}
 		
 		
-		if(gameDb.getTotalCoin()>=ShiledVal)
+		else if(gameDb.getTotalCoin()>=ShiledVal)
 		{
 			gameDb.setTotalCoin(gameDb.getTotalCoin()-400);
 		}
@@ -191,7 +191,7 @@ public class PowerUpManager : MonoBehaviour {
 			gameDb.setSlowpowerupFirstTime("true");
 		}
 		
-		if(gameDb.getTotalCoin()>=SlowVal)
+		else if(gameDb.getTotalCoin()>=SlowVal)
 		{
 			gameDb.setTotalCoin(gameDb.getTotalCoin()-600);
 		}

@@ -48,8 +48,11 @@ public class SoundManager : MonoBehaviour
     }
 
     public void PlayingSound( string _soundName ){
-        // Plays a one-shot copy at the main camera, which must be tagged MainCamera.
-        AudioSource.PlayClipAtPoint(sound_List[ FindSound(_soundName) ].audioClip, Camera.main.transform.position);
+        // Plays a one-shot copy at the main camera, which must be tagged MainCamera. A name not in
+        // the list plays nothing.
+        int i = FindSound(_soundName);
+        if (i < sound_List.Count)
+            AudioSource.PlayClipAtPoint(sound_List[ i ].audioClip, Camera.main.transform.position);
     }
 
     #endregion

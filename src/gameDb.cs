@@ -19,7 +19,7 @@ public static class gameDb {
 	public static int getTotalGems(){ return PlayerPrefs.GetInt("totalGems"); }
 	public static void setTotalGems(int v){ PlayerPrefs.SetInt("totalGems", v); }
 
-	// Coins stored per level; GameControl adds levels n, n+10 and n+20 to store n.
+	// Coins stored per level.
 	public static int getLevel1Coin(){ return PlayerPrefs.GetInt("level1Coin"); }
 	public static int getLevel2Coin(){ return PlayerPrefs.GetInt("level2Coin"); }
 	public static int getLevel3Coin(){ return PlayerPrefs.GetInt("level3Coin"); }
@@ -60,6 +60,26 @@ public static class gameDb {
 	public static void setLevel8Coin(int v){ PlayerPrefs.SetInt("level8Coin", v); }
 	public static void setLevel9Coin(int v){ PlayerPrefs.SetInt("level9Coin", v); }
 	public static void setLevel10Coin(int v){ PlayerPrefs.SetInt("level10Coin", v); }
+	public static void setLevel11Coin(int v){ PlayerPrefs.SetInt("level11Coin", v); }
+	public static void setLevel12Coin(int v){ PlayerPrefs.SetInt("level12Coin", v); }
+	public static void setLevel13Coin(int v){ PlayerPrefs.SetInt("level13Coin", v); }
+	public static void setLevel14Coin(int v){ PlayerPrefs.SetInt("level14Coin", v); }
+	public static void setLevel15Coin(int v){ PlayerPrefs.SetInt("level15Coin", v); }
+	public static void setLevel16Coin(int v){ PlayerPrefs.SetInt("level16Coin", v); }
+	public static void setLevel17Coin(int v){ PlayerPrefs.SetInt("level17Coin", v); }
+	public static void setLevel18Coin(int v){ PlayerPrefs.SetInt("level18Coin", v); }
+	public static void setLevel19Coin(int v){ PlayerPrefs.SetInt("level19Coin", v); }
+	public static void setLevel20Coin(int v){ PlayerPrefs.SetInt("level20Coin", v); }
+	public static void setLevel21Coin(int v){ PlayerPrefs.SetInt("level21Coin", v); }
+	public static void setLevel22Coin(int v){ PlayerPrefs.SetInt("level22Coin", v); }
+	public static void setLevel23Coin(int v){ PlayerPrefs.SetInt("level23Coin", v); }
+	public static void setLevel24Coin(int v){ PlayerPrefs.SetInt("level24Coin", v); }
+	public static void setLevel25Coin(int v){ PlayerPrefs.SetInt("level25Coin", v); }
+	public static void setLevel26Coin(int v){ PlayerPrefs.SetInt("level26Coin", v); }
+	public static void setLevel27Coin(int v){ PlayerPrefs.SetInt("level27Coin", v); }
+	public static void setLevel28Coin(int v){ PlayerPrefs.SetInt("level28Coin", v); }
+	public static void setLevel29Coin(int v){ PlayerPrefs.SetInt("level29Coin", v); }
+	public static void setLevel30Coin(int v){ PlayerPrefs.SetInt("level30Coin", v); }
 
 	public static void setLevel1StarCound(int v){ PlayerPrefs.SetInt("level1Star", v); }
 	public static void setLevel2StarCound(int v){ PlayerPrefs.SetInt("level2Star", v); }

@@ -57,6 +57,21 @@ public class MissionTests
 	}
 
 	[Fact]
+	public void GameOverStarsReadTheLevelsOwnCoinStore()
+	{
+		// Other levels' stores are full; only level 6's own 600 coins earn a score star.
+		foreach (int level in new[] { 6, 13, 15, 19, 24, 25 })
+		{
+			Start(level, "pref level3Coin 99999", "pref level4Coin 99999", "pref level5Coin 99999", "pref level9Coin 99999", "pref level6Coin 600");
+			Until(() => GameObject.Find("GameoverScreen") != null, 3000);
+			missions m = missions.instance;
+			int done = (m.Mission1Complete ? 1 : 0) + (m.Mission2Complete ? 1 : 0) + (m.Mission3Complete ? 1 : 0);
+			Assert.Equal((level == 6 ? 600 : 0) + (int)Ga.coin, PlayerPrefs.GetInt("level" + level + "Coin"));
+			Assert.Equal(level == 6 ? 1 : 0, PlayerPrefs.GetInt("level" + level + "Star") - done);
+		}
+	}
+
+	[Fact]
 	public void Level2_CountsCoins()
 	{
 		Start(2);

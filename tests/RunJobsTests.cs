@@ -30,6 +30,10 @@ public class RunJobsTests
 		s = Play.Run("click Free50Coins", "frames 2");
 		Assert.Contains("AdmobPluginVideo CreateIntestitialAd YOUR_VIDEO_AD_UNIT_ID\nAdmobPluginVideo showIntestitialAd", s.Replace("\r", ""));
 		Assert.Equal(t + 70, gameDb.getTotalCoin());
+		// The video took the request: the interstitial loaded by Retry is not shown.
+		s = Play.Run("click Retry", "frames 2");
+		Assert.DoesNotContain("AdMobPluginInterstitial showIntestitialAd", s);
+		Assert.Equal(t + 70, gameDb.getTotalCoin());
 		s = Start("pref adFree true") + Play.Run("click Pause", "click Resume", "frames 500");
 		Assert.Equal("79 M", Txt("CurDist"));
 		Assert.DoesNotContain("Intestitial", s);
@@ -92,6 +96,13 @@ public class RunJobsTests
 		Play.Run("frames 200", "click Pause", "click PauseQuit", "click Yes", "frames 400");
 		Assert.Equal(6, PlayerPrefs.GetInt("level1Coin"));
 		Assert.Equal("LevelScene", Application.loadedLevelName);
+		// A restart from pause: the next run's game over credits it, and home adds nothing more.
+		Play.Fresh(2);
+		Play.Run("pref level 1", "load MyGamePlay", "frames 700", "click Pause", "click Restart", "frames 2000");
+		int c = PlayerPrefs.GetInt("level1Coin");
+		Assert.True(c > 0);
+		Play.Run("click home");
+		Assert.Equal(c, PlayerPrefs.GetInt("level1Coin"));
 	}
 
 	[Fact]

@@ -104,6 +104,27 @@ public class RunStateTests
 	}
 
 	[Fact]
+	public void DoubleJumpPowerUpJumpsAgainInTheAir()
+	{
+		Start();
+		Transform p = GameObject.Find("Player").transform;
+		// Highest point of a jump with a second W pressed in the air, above the ground.
+		float Peak()
+		{
+			float top = 0, ground = p.position.y;
+			for (int i = 0; i < 70; i++)
+			{
+				Play.Run(i == 0 || i == 10 ? "key W" : "frames 1");
+				top = System.Math.Max(top, p.position.y - ground);
+			}
+			return top;
+		}
+		float one = Peak();
+		Controller.instace.JumpDouble(10);
+		Assert.True(Peak() > one + 0.5f);
+	}
+
+	[Fact]
 	public void SpeedRisesEach500MetresAndDummyDistanceRestartsOnACoin()
 	{
 		Start();
