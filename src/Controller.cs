@@ -55,8 +55,8 @@ public class Controller : MonoBehaviour
 
 	private AnimatorStateInfo currentBaseState;			
 
-	public float posLeftRef = -1.75f;
-	public float posRightRef = 1.75f;
+	public float posLeftRef = -refOff;
+	public float posRightRef = refOff;
 	
 	
 	public string soundEnable = "true";
@@ -262,10 +262,10 @@ public class Controller : MonoBehaviour
 		SlowPowerUp.SetActive(false);
 		Shield.SetActive(false);
 		
-		myController = ((Transform)this.transform).gameObject.GetComponent<CharacterController> ();
+		myController = GetComponent<CharacterController> ();
 		
 		posMiddleRef = 0f;
-		posLeftRef = -1.75f;
+		posLeftRef = -refOff;
 		posRightRef = refOff;
 		
 		basket = GameObject.Find("basket");
@@ -547,7 +547,7 @@ public class Controller : MonoBehaviour
 					// +1.75.
 					yLngTurnOff = refOff;
 				}else if(positionStand == Position.Right){
-					yLngTurnOff = -1.75f;
+					yLngTurnOff = -refOff;
 				}
 				maxTurnPathCnt= 4;
 			}else if(turnType == TurnType.YLngRtHalf){
@@ -556,7 +556,7 @@ public class Controller : MonoBehaviour
 				}else if(positionStand == Position.Left){
 					yLngTurnOff = refOff;
 				}else if(positionStand == Position.Right){
-					yLngTurnOff = -1.75f;
+					yLngTurnOff = -refOff;
 				}
 				maxTurnPathCnt= 3;
 			}else{
@@ -658,8 +658,8 @@ public class Controller : MonoBehaviour
             {
 				// The best distance is saved before the life is taken, because life reaching zero
 				// ends UpdateAction and leads to game over.
-				int temp = GameData.LoadDistance ();
-				if((int)GameAttribute.gameAttribute.distance>temp)
+				int bestDistance = GameData.LoadDistance ();
+				if((int)GameAttribute.gameAttribute.distance>bestDistance)
 				{
 					GameData.SaveDistance((int)GameAttribute.gameAttribute.distance);
 				}
@@ -844,7 +844,7 @@ public class Controller : MonoBehaviour
             
             gameDb.setTotalCoin( ((int)rhinoScoreAdd) + gameDb.getTotalCoin());
 			
-			StartCoroutine(coin.GetComponent<Item>().SendToHero(this.transform, effectCoin));
+			StartCoroutine(coin.GetComponent<Item>().SendToHero(transform, effectCoin));
 			
 		}
 		else if(coin.tag == "coin")
@@ -914,7 +914,7 @@ public class Controller : MonoBehaviour
 		
 		
 		posMiddleRef = 0f;
-		posLeftRef = -1.75f;
+		posLeftRef = -refOff;
 		posRightRef = refOff;
 
 		moveStyle = MOVING_STRAIGHT;
@@ -1565,9 +1565,9 @@ public class Controller : MonoBehaviour
 			
 			posCamera = CameraFollow.instace.transform.position;
 			
-			// These flags record which side of p2 the camera starts on. Each tt component below is
-			// then the remaining distance, and it becomes zero or negative once that axis reaches
-			// or passes p2.
+			// These flags record which side of p2 the camera starts on. Each component of remaining
+			// below is then the distance left, and it becomes zero or negative once that axis
+			// reaches or passes p2.
 			if(posCamera.x >= p2.x){
 				xdir = true;
 			}else{
@@ -1615,7 +1615,6 @@ public class Controller : MonoBehaviour
 		
 		turnDelta = futurePoint - currPoint;
 		turnDir = turnDelta.normalized;
-		Quaternion rotDir = Quaternion.LookRotation(turnDir);
 		
 		moveDir.z = 0f;
 		moveDir.y = 0f;
@@ -1625,46 +1624,46 @@ public class Controller : MonoBehaviour
 		
 		posCamera = CameraFollow.instace.transform.position;
 		
-		Vector3 tt;
+		Vector3 remaining;
 		if(xdir){
-			tt.x= posCamera.x - p2.x;
+			remaining.x= posCamera.x - p2.x;
 		}else{
-			tt.x= p2.x - posCamera.x;
+			remaining.x= p2.x - posCamera.x;
 		}
 		
 		if(ydir){
-			tt.y= posCamera.y - p2.y;
+			remaining.y= posCamera.y - p2.y;
 		}else{
-			tt.y= p2.y - posCamera.y;
+			remaining.y= p2.y - posCamera.y;
 		}
 		
 		if(zdir){
-			tt.z= posCamera.z - p2.z;
+			remaining.z= posCamera.z - p2.z;
 		}else{
-			tt.z= p2.z - posCamera.z;
+			remaining.z= p2.z - posCamera.z;
 		}
 		
 		// An axis that has reached p2 is pinned there instead of overshooting.
-		if(tt.x<=0.0f){
+		if(remaining.x<=0.0f){
 			posCamera.x = p2.x;		
 		}else{
 			posCamera.x = Mathf.Lerp(posCamera.x,posCamera.x+moveDir.x, speedMove * Time.deltaTime);
 		}
 		
-		if(tt.y<=0.0f){
+		if(remaining.y<=0.0f){
 			posCamera.y = p2.y;		
 		}else{
 			posCamera.y = Mathf.Lerp(posCamera.y,posCamera.y+moveDir.y, speedMove * Time.deltaTime);
 		}
 		
-		if(tt.z<=0.0f){
+		if(remaining.z<=0.0f){
 			posCamera.z = p2.z;		
 		}else{
 			posCamera.z = Mathf.Lerp(posCamera.z,posCamera.z+moveDir.z, speedMove * Time.deltaTime);
 		}
 		
 		// The path is done when the camera is within 1 unit on x and y and within 0.2 on z.
-		if(tt.x<1f && tt.y<1f && tt.z<0.2f){
+		if(remaining.x<1f && remaining.y<1f && remaining.z<0.2f){
 			doIntro1Done = true;
 		}
 		
@@ -1954,7 +1953,7 @@ public class Controller : MonoBehaviour
 		
 		transform.rotation = rotDir;
 		characterController.Move(moveDir);
-		((Transform)characterController.transform).LookAt(transform.position);
+		characterController.transform.LookAt(transform.position);
 		
 	}
 	
@@ -2149,7 +2148,7 @@ public class Controller : MonoBehaviour
 		
 		
 		characterController.Move(moveDir);
-		((Transform)characterController.transform).LookAt(transform.position);
+		characterController.transform.LookAt(transform.position);
 		
 	}
 	
