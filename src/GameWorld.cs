@@ -21,7 +21,7 @@ public class GameWorld : MonoBehaviour
 	/// <summary>
 	/// This is the number of pooled copies for each prefab index, so index j of item_123_Prefab
 	/// gets NumPF[j] copies per section. It must have at least as many entries as item_123_Prefab,
-	/// and the wid mapping in introduceChars123 relies on these counts, for example 5 copies for
+	/// and the pieceId mapping in introduceChars123 relies on these counts, for example 5 copies for
 	/// index 9.
 	/// </summary>
 	private List<int>  NumPF = new List<int> { 1, 3, 3, 3, 3, 3, 3, 3, 3, 5, 2, 1 };
@@ -228,21 +228,21 @@ public class GameWorld : MonoBehaviour
 			qHurdle [i].parentObj = parentObj;
 			for (int j = 0; j < item_123_Prefab.Count; j++) 
 			{
-				int numObj = (int)NumPF[j];
+				int numObj = NumPF[j];
 				for (int k = 0; k < numObj; k++) 
 				{
 					GameObject obj;
 					obj = (GameObject)Instantiate (item_123_Prefab[j], posStart, Quaternion.identity);
 					obj.name = "Item[" + i + "][" + j + "][" + k + "]";
-					Item temp = obj.GetComponent<Item> ();
-					temp.itemID = j;
-					temp.transform.parent = null;
-					temp.transform.position = posStart;
-					temp.itemActive = false;
+					Item item = obj.GetComponent<Item> ();
+					item.itemID = j;
+					item.transform.parent = null;
+					item.transform.position = posStart;
+					item.itemActive = false;
 
 					qHurdle[i].hurdle.Add(new Hurdle());
-					qHurdle[i].hurdle[j].itemObj.Add(temp);
-					temp = null;
+					qHurdle[i].hurdle[j].itemObj.Add(item);
+					item = null;
 					obj = null;
 				}
 			}
@@ -254,21 +254,21 @@ public class GameWorld : MonoBehaviour
 				for (int k = 0; k < numObj; k++) 
 				{
 					GameObject obj;
-					obj = (GameObject)Instantiate (item_123_Prefab[0], posStart, Quaternion.identity);
+					obj = (GameObject)Instantiate (item_123_Prefab[PF.coin], posStart, Quaternion.identity);
 					obj.name = "coinGrp[" + i + "][" + j + "][" + k + "]";
-					Item temp = obj.GetComponent<Item> ();
-					temp.itemID = j;
-					temp.transform.parent = null;
-					temp.transform.position = posStart;
-					temp.itemActive = false;
+					Item item = obj.GetComponent<Item> ();
+					item.itemID = j;
+					item.transform.parent = null;
+					item.transform.position = posStart;
+					item.itemActive = false;
 					
 					qHurdle[i].coinGrp.Add(new Hurdle());
-					qHurdle[i].coinGrp[j].itemObj.Add(temp);
-					temp = null;
+					qHurdle[i].coinGrp[j].itemObj.Add(item);
+					item = null;
 					obj = null;
 				}
 			}
-			// EpObj is one marker per section. Only a wid 0 entry in a style moves it.
+			// EpObj is one marker per section. Only a pieceId 0 entry in a style moves it.
 			qHurdle [i].EpObj = (GameObject)Instantiate (spawn_Prefab, posStart, Quaternion.identity);
 			qHurdle [i].EpObj.name = "EpObj[" + i + "]";
 		}
@@ -288,8 +288,8 @@ public class GameWorld : MonoBehaviour
 	{
 		MAIN_STATE = IDLE;
 
-		SM1_STATE = 0;
-		SM2_STATE = 0;
+		SM1_STATE = IDLE;
+		SM2_STATE = IDLE;
 
 		startHurdlesSM1 = false;
 		firstIntroSM1Chars = false;
@@ -499,7 +499,7 @@ public class GameWorld : MonoBehaviour
 		hurdDir = BgWorld.instance.gs.BgStyleObj [bgStyleId].getHurdleDir ();
 		
 		// Section directions 3, 5, 25 and 27 supply two offsets, one for right-facing items and
-		// one for left-facing items. introduceChars123 picks between them by the item's m value.
+		// one for left-facing items. introduceChars123 picks between them by the item's side value.
 		// All other directions share a single offset.
 		if (hurdDir == 3 || hurdDir == 5) 
 		{
@@ -509,7 +509,7 @@ public class GameWorld : MonoBehaviour
 		}
 		else if (hurdDir == 330) 
 		{
-			currSM1styleId = 37;
+			currSM1styleId = GameStyles.EMPTYHDL;
 		} 
 		else if (hurdDir == 25) 
 		{
@@ -554,7 +554,7 @@ public class GameWorld : MonoBehaviour
 		}
 			else if (hurdDir == 27) 
 		{
-			currSM1styleId = 37;
+			currSM1styleId = GameStyles.EMPTYHDL;
 		}
 
 		// Style ids can reach 37 through the forced cases, so gs.StyleObj must hold at least 38
@@ -624,7 +624,7 @@ public class GameWorld : MonoBehaviour
 	{
 		for (int i = 0; i < item_123_Prefab.Count; i++) 
 		{
-			int numObj = (int)NumPF[i];
+			int numObj = NumPF[i];
 			for (int j = 0; j < numObj; j++) 
 			{
 				if(qHurdle[sm].hurdle[i].itemObj[j].itemActive)
@@ -636,14 +636,14 @@ public class GameWorld : MonoBehaviour
 						GameObject obj;
 						obj = (GameObject)Instantiate (item_123_Prefab[i], posStart, Quaternion.identity);
 						obj.name = "Item[" + sm + "][" + i + "][" + j + "]";
-						Item temp = obj.GetComponent<Item> ();
-						temp.itemID = i;
-						temp.transform.parent = null;
-						temp.transform.position = posStart;
-						temp.itemActive = false;
+						Item item = obj.GetComponent<Item> ();
+						item.itemID = i;
+						item.transform.parent = null;
+						item.transform.position = posStart;
+						item.itemActive = false;
 						
-						qHurdle[sm].hurdle[i].itemObj[j] = temp;
-						temp = null;
+						qHurdle[sm].hurdle[i].itemObj[j] = item;
+						item = null;
 						obj = null;
 					}
 					else
@@ -778,7 +778,7 @@ public class GameWorld : MonoBehaviour
 
 		if (hurdDir == 330) 
 		{
-			currSM2styleId = 37;
+			currSM2styleId = GameStyles.EMPTYHDL;
 		} 
 		else if (hurdDir == 3 || hurdDir == 5) 
 		{
@@ -826,7 +826,7 @@ public class GameWorld : MonoBehaviour
 		}
 		else if (hurdDir == 27) 
 		{
-			currSM2styleId = 37;
+			currSM2styleId = GameStyles.EMPTYHDL;
 		}
 		
 		currSM2styleName = gs.StyleObj[currSM2styleId].getStyleName();
@@ -880,7 +880,7 @@ public class GameWorld : MonoBehaviour
 	/// <summary>
 	/// This places every entry of one style column. Each entry holds a lane (ch[0]), a slot along
 	/// the run (ch[1]), a piece id (ch[2]) and a side flag (ch[3]). The section direction chooses
-	/// the axis and facing, and wid chooses which pooled object or coin group is moved under the
+	/// the axis and facing, and pieceId chooses which pooled object or coin group is moved under the
 	/// section's parent.
 	/// </summary>
 	private void introduceChars123(int SM,int col, int style, Vector3 bgpos, int hurdDir, Vector3 hurdOff0_r, Vector3 hurdOff1_l)
@@ -888,12 +888,12 @@ public class GameWorld : MonoBehaviour
 		int[] ch = new int[3];
 		float ui;
 		float up;
-		int numoc;
+		int coinCount;
 		
-		int xpos = 0;
-		int wid = 0;
-		int ix = 0;
-		int m = 0;
+		int slot = 0;
+		int pieceId = 0;
+		int lane = 0;
+		int side = 0;
 		int numChars = gs.StyleObj[style].getNumChars(col);
 		
 		float x = 0;
@@ -901,9 +901,9 @@ public class GameWorld : MonoBehaviour
 		float z = 0;
 		float slope = 0;
 		Vector3 offset = new Vector3 (0, 0, 0);
-		Vector3 of = new Vector3 (0, 0, 0);
-		Vector3 offfset = new Vector3 (0, 0, 0);
-		Vector3 angle = new Vector3 (0, 0, 0);
+		Vector3 facing = new Vector3 (0, 0, 0);
+		Vector3 itemOffset = new Vector3 (0, 0, 0);
+		Vector3 itemAngle = new Vector3 (0, 0, 0);
 
 		int posTag = 0;
 
@@ -913,50 +913,49 @@ public class GameWorld : MonoBehaviour
 			// ch starts with length 3.
 			ch = gs.StyleObj [style].getChars (col, i);
 
-			offfset = gs.StyleObj [style].getOff (col, i);
-			angle = gs.StyleObj [style].getAng(col,i);
+			itemOffset = gs.StyleObj [style].getOff (col, i);
+			itemAngle = gs.StyleObj [style].getAng(col,i);
 
-			ix = ch[0];
-			xpos = ch [1];
+			lane = ch[0];
+			slot = ch [1];
 
-			wid = ch[2];
-			m = ch[3];
+			pieceId = ch[2];
+			side = ch[3];
 
 			// For these directions the run axis is local z: the slot index moves the item along z
-			// and the lane index chooses x. GAMEOVER and STARTAGAIN are compared here only as the
-			// numbers 10 and 11.
-			if (hurdDir == 4 || hurdDir == 5 || hurdDir == 27 || hurdDir == 8 || hurdDir == 9|| hurdDir == GAMEOVER || hurdDir == STARTAGAIN || hurdDir == 12 || hurdDir == 26||hurdDir == 24  || hurdDir == 32 || hurdDir == 31  || hurdDir == 25) 
+			// and the lane index chooses x.
+			if (hurdDir == 4 || hurdDir == 5 || hurdDir == 27 || hurdDir == 8 || hurdDir == 9|| hurdDir == 10 || hurdDir == 11 || hurdDir == 12 || hurdDir == 26||hurdDir == 24  || hurdDir == 32 || hurdDir == 31  || hurdDir == 25) 
 			{
-				// Each slot is 8 units long and items sit at its centre. For example, xpos 0 gives
-				// z 4 and xpos 2 gives z 20.
-				z = xpos * 8 + 4;
+				// Each slot is 8 units long and items sit at its centre. For example, slot 0 gives
+				// z 4 and slot 2 gives z 20.
+				z = slot * 8 + 4;
 				
-				if (ix == 0) 
+				if (lane == 0) 
 				{
 					x = leftLx;
 				} 
-				else if (ix == 1) 
+				else if (lane == 1) 
 				{
 					x = sublLx;
 				} 
-				else if (ix == 2) 
+				else if (lane == 2) 
 				{
 					x = middleLx;
 				} 
-				else if (ix == 3) 
+				else if (lane == 3) 
 				{
 					x = subrLx;	
 				} 
-				else if (ix == 4) 
+				else if (lane == 4) 
 				{
 					x = rightLx;	
 				}
 				
 				offset = hurdOff0_r;
-				of = new Vector3(0,0,0);
+				facing = new Vector3(0,0,0);
 				posTag = 4;
 
-				if ((hurdDir == 5 && m == 1) || (hurdDir == 27 && m == 1)) 
+				if ((hurdDir == 5 && side == 1) || (hurdDir == 27 && side == 1)) 
 				{
 					offset = hurdOff1_l;
 				} 
@@ -965,66 +964,66 @@ public class GameWorld : MonoBehaviour
 					offset = hurdOff0_r;
 				}
 			} 
-			else if (hurdDir == 2 || (hurdDir == 3 && m==2)||hurdDir == 13 || hurdDir == 23 ) 
+			else if (hurdDir == 2 || (hurdDir == 3 && side==2)||hurdDir == 13 || hurdDir == 23 ) 
 			{
-				x = xpos * 8 + 4;
+				x = slot * 8 + 4;
 				
-				if (ix == 0) 
+				if (lane == 0) 
 				{
 					z = -leftLx;
 				} 
-				else if (ix == 1) 
+				else if (lane == 1) 
 				{
 					z = -sublLx;
 				} 
-				else if (ix == 2) 
+				else if (lane == 2) 
 				{
 					z = -middleLx;
 				} 
-				else if (ix == 3) 
+				else if (lane == 3) 
 				{
 					z = -subrLx;	
 				} 
-				else if (ix == 4) 
+				else if (lane == 4) 
 				{
 					z = -rightLx;	
 				}
 
 				offset = hurdOff0_r;
-				of = new Vector3(0,90,0);
+				facing = new Vector3(0,90,0);
 				posTag = 2;
 			} 
-			else if (hurdDir == 1 || (hurdDir == 3 && m ==1) || hurdDir == 7) 
+			else if (hurdDir == 1 || (hurdDir == 3 && side ==1) || hurdDir == 7) 
 			{
 				// This is the mirror of the +x case: the slot position is negated so items run
 				// along -x, and the lanes map to z unflipped. The extra 270 degrees turns each
 				// item to face along -x.
-				x = xpos * 8 + 4;
+				x = slot * 8 + 4;
 				x = -x;
 				
-				if (ix == 0) 
+				if (lane == 0) 
 				{
 					z = leftLx;
 				} 
-				else if (ix == 1) 
+				else if (lane == 1) 
 				{
 					z = sublLx;
 				} 
-				else if (ix == 2) 
+				else if (lane == 2) 
 				{
 					z = middleLx;
 				} 
-				else if (ix == 3) 
+				else if (lane == 3) 
 				{
 					z = subrLx;	
 				} 
-				else if (ix == 4) 
+				else if (lane == 4) 
 				{
 					z = rightLx;	
 				}
 
-				// Only direction 3 with m 1 takes the second offset in this branch.
-				if (hurdDir == 3 && m == 1) 
+				// Only direction 3 with side 1 takes the second offset in this branch.
+				if (hurdDir == 3 && side == 1) 
 				{
 					offset = hurdOff1_l;
 				} 
@@ -1032,302 +1031,303 @@ public class GameWorld : MonoBehaviour
 				{
 					offset = hurdOff0_r;
 				}
-				of = new Vector3(0,270,0);
+				facing = new Vector3(0,270,0);
 				posTag = 1;
 			}
 
 			// The per-item offset and angle from the style are added on top of the section's base
 			// offset and facing.
-			offset = offset + offfset;
-			of = of + angle;
+			offset = offset + itemOffset;
+			facing = facing + itemAngle;
 			
 			// The parent is moved to the section position before any child is placed, because the
 			// children below are given local positions relative to it.
 			qHurdle[SM].parentObj.transform.position = bgpos;
 
-			// Each wid value selects one fixed pooled item, given as a prefab index and a copy
-			// index. For example, wid 5 uses hurdle[1] copy 1. A layout that uses the same wid
-			// twice therefore moves the same object twice, and the last placement wins.
-			if (wid == 4) 
+			// Each pieceId value selects one fixed pooled item, given as a prefab index and a copy
+			// index. For example, pieceId 5 uses hurdle[PF.destroytruck] copy 1. A layout that uses
+			// the same pieceId twice therefore moves the same object twice, and the last placement
+			// wins.
+			if (pieceId == 4) 
 			{
 				
-				qHurdle[SM].hurdle[1].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				// localPosition is relative to the parent, but eulerAngles sets the world
 				// rotation, so the parent's own rotation does not affect the item's facing.
-				qHurdle[SM].hurdle[1].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[1].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[1].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[0].itemActive = true;
 			} 
-			else if (wid == 5) 
+			else if (pieceId == 5) 
 			{
 				
-				qHurdle[SM].hurdle[1].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[1].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[1].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[1].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 6) 
+			else if (pieceId == 6) 
 			{
 				
-				qHurdle[SM].hurdle[1].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[1].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[1].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[1].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.destroytruck].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 7) 
+			else if (pieceId == 7) 
 			{
 				
-				qHurdle[SM].hurdle[2].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[2].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[2].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[2].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 8) 
+			else if (pieceId == 8) 
 			{
 				
-				qHurdle[SM].hurdle[2].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[2].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[2].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[2].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 9) 
+			else if (pieceId == 9) 
 			{
 				
-				qHurdle[SM].hurdle[2].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[2].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[2].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[2].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.lifttruck].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 10) 
+			else if (pieceId == 10) 
 			{
 				
-				qHurdle[SM].hurdle[3].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[3].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[3].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[3].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 11) 
-			{
-
-				qHurdle[SM].hurdle[3].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[3].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[3].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[3].itemObj[1].itemActive = true;
-				
-			} 
-			else if (wid == 12) 
+			else if (pieceId == 11) 
 			{
 
-				qHurdle[SM].hurdle[3].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[3].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[3].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[3].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 13) 
+			else if (pieceId == 12) 
 			{
 
-				qHurdle[SM].hurdle[4].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[4].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[4].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[4].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.loadtruck].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 15) 
+			else if (pieceId == 13) 
 			{
 
-				qHurdle[SM].hurdle[4].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[4].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[4].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[4].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 14) 
+			else if (pieceId == 15) 
 			{
 
-				qHurdle[SM].hurdle[4].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[4].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[4].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[4].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 16) 
+			else if (pieceId == 14) 
 			{
 
-				qHurdle[SM].hurdle[5].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[5].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[5].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[5].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.laddertruck].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 17) 
+			else if (pieceId == 16) 
 			{
 
-				qHurdle[SM].hurdle[5].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[5].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[5].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[5].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 18) 
+			else if (pieceId == 17) 
 			{
 
-				qHurdle[SM].hurdle[5].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[5].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[5].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[5].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 19) 
+			else if (pieceId == 18) 
 			{
-				qHurdle[SM].hurdle[6].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[6].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[6].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[6].itemObj[0].itemActive = true;
+
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.doublecontainer].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 20) 
+			else if (pieceId == 19) 
 			{
-				qHurdle[SM].hurdle[6].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[6].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[6].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[6].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 21) 
+			else if (pieceId == 20) 
 			{
-				qHurdle[SM].hurdle[6].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[6].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[6].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[6].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 22) 
+			else if (pieceId == 21) 
 			{
-				qHurdle[SM].hurdle[7].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[7].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[7].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[7].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.drillertruck].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 23) 
+			else if (pieceId == 22) 
 			{
-				qHurdle[SM].hurdle[7].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[7].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[7].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[7].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 24) 
+			else if (pieceId == 23) 
 			{
-				qHurdle[SM].hurdle[7].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[7].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[7].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[7].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[1].itemActive = true;
 				
 			} 
-			else if (wid == 25) 
+			else if (pieceId == 24) 
 			{
-				qHurdle[SM].hurdle[8].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[8].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[8].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[8].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.fullsignboard].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 26) 
+			else if (pieceId == 25) 
 			{
-				qHurdle[SM].hurdle[8].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[8].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[8].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[8].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[0].itemActive = true;
 				
 			} 
-			else if (wid == 27) 
+			else if (pieceId == 26) 
+			{
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[1].itemActive = true;
+				
+			} 
+			else if (pieceId == 27) 
 			{   
-				qHurdle[SM].hurdle[8].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[8].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[8].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[8].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[2].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.onesideboard].itemObj[2].itemActive = true;
 				
 			} 
-			else if (wid == 28) 
+			else if (pieceId == 28) 
 			{   
-				qHurdle[SM].hurdle[10].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[10].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[10].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[10].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[0].itemActive = true;
 
 			} 
-			else if (wid == 29) 
+			else if (pieceId == 29) 
 			{   
-				qHurdle[SM].hurdle[10].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[10].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[10].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[10].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.onesideboardRigth].itemObj[1].itemActive = true;
 
 			} 
-			else if (wid == 30) 
+			else if (pieceId == 30) 
 			{   
-				qHurdle[SM].hurdle[9].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[9].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[9].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[9].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[0].itemActive = true;
 			} 
-			else if (wid == 31) 
+			else if (pieceId == 31) 
 			{   
-				qHurdle[SM].hurdle[9].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[9].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[9].itemObj[1].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[9].itemObj[1].itemActive = true;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[1].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[1].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[1].itemActive = true;
 
 			} 
-			else if (wid == 32) 
+			else if (pieceId == 32) 
 			{ 
-				qHurdle[SM].hurdle[9].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[9].itemObj[2].transform.localPosition =  new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[9].itemObj[2].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[9].itemObj[2].itemActive = true;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[2].transform.localPosition =  new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[2].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[2].itemActive = true;
 
 			} 
-			else if (wid == 33) 
+			else if (pieceId == 33) 
 			{ 
-				qHurdle[SM].hurdle[9].itemObj[3].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[9].itemObj[3].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[9].itemObj[3].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[9].itemObj[3].itemActive = true;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[3].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[3].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[3].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[3].itemActive = true;
 
 			} 
-			else if (wid == 34) 
+			else if (pieceId == 34) 
 			{
-				qHurdle[SM].hurdle[9].itemObj[4].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[9].itemObj[4].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[9].itemObj[4].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[9].itemObj[4].itemActive = true;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[4].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[4].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[4].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.roadblock].itemObj[4].itemActive = true;
 
 			} 
-			else if (wid == 35) 
+			else if (pieceId == 35) 
 			{
-				qHurdle[SM].hurdle[11].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
-				qHurdle[SM].hurdle[11].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].hurdle[11].itemObj[0].transform.eulerAngles = of;
-				qHurdle[SM].hurdle[11].itemObj[0].itemActive = true;
+				qHurdle[SM].hurdle[PF.level_end].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
+				qHurdle[SM].hurdle[PF.level_end].itemObj[0].transform.localPosition = new Vector3(x, 0, z)+offset;
+				qHurdle[SM].hurdle[PF.level_end].itemObj[0].transform.eulerAngles = facing;
+				qHurdle[SM].hurdle[PF.level_end].itemObj[0].itemActive = true;
 
 			} 
-			else if (wid == 42) 
+			else if (pieceId == 42) 
 			{
-				numoc = 6;
+				coinCount = 6;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[0].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[0].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[0].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[0].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[0].itemObj[j].itemActive = true;
 					// posTag 4 steps along +z, posTag 2 along +x and posTag 1 along -x, matching
 					// the axis chosen for the section direction above.
@@ -1336,110 +1336,109 @@ public class GameWorld : MonoBehaviour
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 43) 
+			else if (pieceId == 43) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[1].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[1].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[1].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[1].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[1].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 44) 
+			else if (pieceId == 44) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[2].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[2].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[2].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[2].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[2].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 45) 
+			else if (pieceId == 45) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[3].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[3].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[3].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[3].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[3].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 46) 
+			else if (pieceId == 46) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[4].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[4].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[4].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[4].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[4].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 48) 
+			else if (pieceId == 48) 
 			{
-				numoc = 6;
+				coinCount = 6;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[5].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[5].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[5].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[5].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[5].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 49) 
+			else if (pieceId == 49) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[6].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[6].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[6].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[6].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[6].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			else if (wid == 50) 
+			else if (pieceId == 50) 
 			{
-				numoc = 5;
+				coinCount = 5;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
-					// STARTAGAIN equals 11, so this layout uses coin group 11.
-					qHurdle[SM].coinGrp[STARTAGAIN].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
-					qHurdle[SM].coinGrp[STARTAGAIN].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[STARTAGAIN].itemObj[j].transform.eulerAngles = of;
-					qHurdle[SM].coinGrp[STARTAGAIN].itemObj[j].itemActive = true;
+					qHurdle[SM].coinGrp[11].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
+					qHurdle[SM].coinGrp[11].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
+					qHurdle[SM].coinGrp[11].itemObj[j].transform.eulerAngles = facing;
+					qHurdle[SM].coinGrp[11].itemObj[j].itemActive = true;
 					// The first three coins run straight. After the third coin (j >= 2) each step
 					// also moves 0.9 sideways, so coins 4 and 5 drift across toward the next lane.
-					// wid 51 drifts the opposite way.
+					// pieceId 51 drifts the opposite way.
 					if(posTag == 4) 
 					{
 						z += 1.5f;
@@ -1457,15 +1456,15 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 51) 
+			else if (pieceId == 51) 
 			{
-				numoc = 5;
+				coinCount = 5;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[12].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[12].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[12].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[12].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[12].itemObj[j].itemActive = true;
 					if(posTag == 4) 
 					{
@@ -1484,23 +1483,23 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 36) 
+			else if (pieceId == 36) 
 			{
 				// Coins are spaced 2.2 apart, stepping backward along the run axis, and follow a
 				// sine arc above the base height of 3.5. The first coin sits at exactly 3.5. The
 				// next sits at 3.5 + sin(0.528), about 4.0. With w at 0.528 the arc peaks near the
 				// third coin, at about 4.5.
-				numoc = 8;
+				coinCount = 8;
 				y = 0;
 				// The height of each coin is set by the previous loop step, so coin j uses sin(j *
 				// w).
 				float w = 0.528f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[13].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[13].itemObj[j].transform.localPosition = 
 						new Vector3(x, y+3.5f, z)+offset;
-					qHurdle[SM].coinGrp[13].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[13].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[13].itemObj[j].itemActive = true;
 					float wr = j + 1;
 					if(posTag == 4) 
@@ -1520,19 +1519,19 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 40) 
+			else if (pieceId == 40) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 0;
 				// A negative w with half the amplitude makes a shallow dip below 3.5 instead of an
 				// arc: the second coin sits at about 3.25.
 				float w = -0.528f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[20].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[20].itemObj[j].transform.localPosition = 
 						new Vector3(x, y+3.5f, z)+offset;
-					qHurdle[SM].coinGrp[20].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[20].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[20].itemObj[j].itemActive = true;
 					float wr = j + 1;
 					if(posTag == 4) 
@@ -1552,17 +1551,17 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 41) 
+			else if (pieceId == 41) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 0;
 				float w = -0.528f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[21].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[21].itemObj[j].transform.localPosition = 
 						new Vector3(x, y+3.5f, z)+offset;
-					qHurdle[SM].coinGrp[21].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[21].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[21].itemObj[j].itemActive = true;
 					float wr = j + 1;
 					if(posTag == 4) 
@@ -1582,17 +1581,17 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 38) 
+			else if (pieceId == 38) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 0;
 				float w = 0.528f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[14].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[14].itemObj[j].transform.localPosition = 
 						new Vector3(x, y+3.5f, z)+offset;
-					qHurdle[SM].coinGrp[14].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[14].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[14].itemObj[j].itemActive = true;
 					float wr = j + 1;
 					if(posTag == 4) 
@@ -1612,17 +1611,17 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 39) 
+			else if (pieceId == 39) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 0;
 				float w = 0.528f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[15].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[15].itemObj[j].transform.localPosition = 
 						new Vector3(x, y+3.5f, z)+offset;
-					qHurdle[SM].coinGrp[15].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[15].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[15].itemObj[j].itemActive = true;
 					float wr = j + 1;
 					if(posTag == 4) 
@@ -1642,18 +1641,18 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 37) 
+			else if (pieceId == 37) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 0;
 				float w = 0.528f;
 
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[16].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[16].itemObj[j].transform.localPosition = 
 						new Vector3(x, y+3.5f, z)+offset;
-					qHurdle[SM].coinGrp[16].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[16].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[16].itemObj[j].itemActive = true;
 					float wr = j + 1;
 					if(posTag == 4) 
@@ -1673,29 +1672,29 @@ public class GameWorld : MonoBehaviour
 					}
 				}
 			}
-			else if (wid == 47) 
+			else if (pieceId == 47) 
 			{
-				numoc = 8;
+				coinCount = 8;
 				y = 3.5f;
-				for (int j = 0; j < numoc; j++) 
+				for (int j = 0; j < coinCount; j++) 
 				{
 					qHurdle[SM].coinGrp[19].itemObj[j].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].coinGrp[19].itemObj[j].transform.localPosition = new Vector3(x, y, z)+offset;
-					qHurdle[SM].coinGrp[19].itemObj[j].transform.eulerAngles = of;
+					qHurdle[SM].coinGrp[19].itemObj[j].transform.eulerAngles = facing;
 					qHurdle[SM].coinGrp[19].itemObj[j].itemActive = true;
 					if(posTag == 4) z += 1.6f;
 					if(posTag == 2) x += 1.6f;
 					if(posTag == 1) x -= 1.6f;
 				}
 			}
-			// A wid of 0 places the end-point marker EpObj rather than a pooled item. It reuses
+			// A pieceId of 0 places the end-point marker EpObj rather than a pooled item. It reuses
 			// the x, z and offset computed for this entry.
-			if (wid == 0){
+			if (pieceId == 0){
 				qHurdle[SM].parentObj.transform.position = bgpos;
 				
 				qHurdle[SM].EpObj.transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].EpObj.transform.localPosition = new Vector3(x, 0, z)+offset;
-				qHurdle[SM].EpObj.transform.eulerAngles = of;
+				qHurdle[SM].EpObj.transform.eulerAngles = facing;
 			}
 		}
 	}
@@ -1706,15 +1705,15 @@ public class GameWorld : MonoBehaviour
 	/// </summary>
 	public void NullObjects()
 	{
-		NullHurdles(0);
-		NullHurdles(1);
+		NullHurdles(SM1);
+		NullHurdles(SM2);
 	}
 	
 	private void NullHurdles(int sm)
 	{
 		for (int i = 0; i < item_123_Prefab.Count; i++) 
 		{
-			int numObj = (int)NumPF[i];
+			int numObj = NumPF[i];
 			for (int j = 0; j < numObj; j++) 
 			{
 				if(qHurdle[sm].hurdle[i].itemObj[j] != null)
@@ -1756,7 +1755,7 @@ public class GameWorld : MonoBehaviour
 	{
 		for (int i = 0; i < item_123_Prefab.Count; i++) 
 		{
-			int numObj = (int)NumPF[i];
+			int numObj = NumPF[i];
 			for (int j = 0; j < numObj; j++) 
 			{
 				if(qHurdle[sm].hurdle[i].itemObj[j] != null)
