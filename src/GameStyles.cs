@@ -100,279 +100,271 @@ public class GameStyles : MonoBehaviour {
 		// The level-end layout is built first, and it is the only one whose first call passes off
 		// instead of GD.ZERO. Its closing call at step 11 with hurdle 0 and zero rotation matches
 		// the closing call of every other style.
-		StyleObj[LEVELENDHDL].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, 0.5f);	StyleObj[LEVELENDHDL].addChars(2 , 4, HardStyle_11, 4,  off, ang);	StyleObj[LEVELENDHDL].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[LEVELENDHDL].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, 0.5f);	StyleObj[LEVELENDHDL].addChars(2 , 4, 35, 4,  off, ang);	StyleObj[LEVELENDHDL].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 		// In every style, the first addChars argument is always 0, 2 or 4. The fourth is always 4.
-		StyleObj[1].setStyleName(1);
+		StyleObj[EasyStyle_1].setStyleName(1);
 																// The second argument runs from 2 to 11 in every
-																// call. Hurdle values are a mix of style constants
-																// and plain numbers such as 4, 7, 40-44 and 51.
-																StyleObj[1].addChars(2 , 2, 42, 4,  GD.ZERO, ang);	StyleObj[1].addChars(4 , 3, 4, 4, GD.ZERO, ang);	StyleObj[1].addChars(2, 4, 43, 4, GD.ZERO, ang);
-																StyleObj[1].addChars(0 , 4, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[1].addChars(2 , 5, 51, 4, GD.ZERO, ang);	StyleObj[1].addChars(2, 6, MediumStyle_1, 4, GD.ZERO, ang);
-																StyleObj[1].addChars(0 , 8, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[1].addChars(4 , 9, EasyStyle_10, 4, GD.ZERO, ang);
-																// EasyStyle_10 and EasyStyle_11 are used here as the
-																// numbers 10 and 11, not as style ids. Renumbering
-																// those constants would move these entries.
-																StyleObj[1].addChars(2 , EasyStyle_10, 44, 4,  GD.ZERO, ang);	StyleObj[1].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																// call.
+																StyleObj[EasyStyle_1].addChars(2 , 2, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_1].addChars(4 , 3, 4, 4, GD.ZERO, ang);	StyleObj[EasyStyle_1].addChars(2, 4, 43, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_1].addChars(0 , 4, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_1].addChars(2 , 5, 51, 4, GD.ZERO, ang);	StyleObj[EasyStyle_1].addChars(2, 6, 13, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_1].addChars(0 , 8, 25, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_1].addChars(4 , 9, 10, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_1].addChars(2 , 10, 44, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_1].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
-		StyleObj[2].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
-																off = new Vector3(0f, 0f, 0.5f);	StyleObj[2].addChars(2, 2, 42, 4, GD.ZERO, ang);	StyleObj[2].addChars(4, 3, MediumStyle_4, 4, GD.ZERO, ang);	StyleObj[2].addChars(2, 4, 43, 4, GD.ZERO, ang);
-																StyleObj[2].addChars(0, 4, 7, 4, GD.ZERO, ang);	StyleObj[2].addChars(2, 5, 51, 4, GD.ZERO, ang);	StyleObj[2].addChars(2, 6, MediumStyle_10, 4, GD.ZERO, ang);
-																StyleObj[2].addChars(4, 9, HardStyle_6, 4, GD.ZERO, ang);
+		StyleObj[EasyStyle_2].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
+																off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_2].addChars(2, 2, 42, 4, GD.ZERO, ang);	StyleObj[EasyStyle_2].addChars(4, 3, 16, 4, GD.ZERO, ang);	StyleObj[EasyStyle_2].addChars(2, 4, 43, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_2].addChars(0, 4, 7, 4, GD.ZERO, ang);	StyleObj[EasyStyle_2].addChars(2, 5, 51, 4, GD.ZERO, ang);	StyleObj[EasyStyle_2].addChars(2, 6, 22, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_2].addChars(4, 9, 30, 4, GD.ZERO, ang);
 																// Two entries share step 10 in lane 2 here.
 																// Different hurdles at the same lane and step appear
 																// in several styles.
-																StyleObj[2].addChars(2, EasyStyle_10, 44, 4, GD.ZERO, ang);	StyleObj[2].addChars(2, EasyStyle_10, MediumStyle_11, 4, GD.ZERO, ang);	StyleObj[2].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[EasyStyle_2].addChars(2, 10, 44, 4, GD.ZERO, ang);	StyleObj[EasyStyle_2].addChars(2, 10, 23, 4, GD.ZERO, ang);	StyleObj[EasyStyle_2].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 		
 
-		StyleObj[3].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
-																off = new Vector3(0f, 0f, 0.5f);	StyleObj[3].addChars(2 , 2, 42, 4,  GD.ZERO, ang);	StyleObj[3].addChars(4 , 3, MediumStyle_7, 4, GD.ZERO, ang);
-																StyleObj[3].addChars(0 , 4, HardStyle_12, 4,  GD.ZERO, ang);	StyleObj[3].addChars(2 , 6, MediumStyle_10, 4, GD.ZERO, ang);
+		StyleObj[EasyStyle_3].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
+																off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_3].addChars(2 , 2, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_3].addChars(4 , 3, 19, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_3].addChars(0 , 4, 36, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_3].addChars(2 , 6, 22, 4, GD.ZERO, ang);
 																// Calls are not always in ascending step order: step
 																// 9 is added before step 8 in this style. Whatever
 																// consumes the entries sees them in the order
 																// written.
-																StyleObj[3].addChars(4 , 9, EMPTYHDL, 4,  GD.ZERO, ang);	StyleObj[3].addChars(4 , 8, HardStyle_6, 4,  GD.ZERO, ang);
-																StyleObj[3].addChars(2 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[3].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[EasyStyle_3].addChars(4 , 9, 37, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_3].addChars(4 , 8, 30, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_3].addChars(2 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_3].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 	
 		
 
 		// ang is not reassigned before this first call, so it uses the value left over from style
 		// 3, which is (0, 180, 0). Moving this block above style 1 would change that to the zero
 		// vector the field starts with.
-		StyleObj[4].setStyleName(1);	off = new Vector3(0f, 0f, 0.5f);	StyleObj[4].addChars(4 , 2, 42, 4,  GD.ZERO, ang);
+		StyleObj[EasyStyle_4].setStyleName(1);	off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_4].addChars(4 , 2, 42, 4,  GD.ZERO, ang);
 																// This call shares step 2 with the lane 4 call just
 																// above.
-																ang = new Vector3(0f, 180f, 0f);	StyleObj[4].addChars(2 , 2, 44, 4,  GD.ZERO, ang);	
-																StyleObj[4].addChars(2 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[4].addChars(0 , 7, HardStyle_12, 4,  GD.ZERO, ang);
-																StyleObj[4].addChars(0 , 9, HardStyle_7, 4, GD.ZERO, ang);	StyleObj[4].addChars(2 , EasyStyle_10, MediumStyle_1, 4, GD.ZERO, ang);
-																StyleObj[4].addChars(2 , EasyStyle_11, 0, 4,  GD.ZERO, GD.ZERO);
+																ang = new Vector3(0f, 180f, 0f);	StyleObj[EasyStyle_4].addChars(2 , 2, 44, 4,  GD.ZERO, ang);	
+																StyleObj[EasyStyle_4].addChars(2 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_4].addChars(0 , 7, 36, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_4].addChars(0 , 9, 31, 4, GD.ZERO, ang);	StyleObj[EasyStyle_4].addChars(2 , 10, 13, 4, GD.ZERO, ang);
+																StyleObj[EasyStyle_4].addChars(2 , 11, 0, 4,  GD.ZERO, GD.ZERO);
 
 
-		StyleObj[5].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
-																off = new Vector3(0f, 0f, 0.5f);	StyleObj[5].addChars(0, 2, 42, 4,  GD.ZERO, ang);	StyleObj[5].addChars(2 , 3, MediumStyle_10, 4, GD.ZERO, ang);	StyleObj[5].addChars(2 , 4, 40, 4,  GD.ZERO, ang);
-																StyleObj[5].addChars(2 , 5, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[5].addChars(4 , 6, 42, 4,  GD.ZERO, ang);	StyleObj[5].addChars(0 , 8, HardStyle_1, 4,  GD.ZERO, ang);
-																StyleObj[5].addChars(4 , 9, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[5].addChars(2 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[5].addChars(2 , EasyStyle_11, 0, 4,   GD.ZERO, GD.ZERO);
+		StyleObj[EasyStyle_5].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
+																off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_5].addChars(0, 2, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_5].addChars(2 , 3, 22, 4, GD.ZERO, ang);	StyleObj[EasyStyle_5].addChars(2 , 4, 40, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_5].addChars(2 , 5, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_5].addChars(4 , 6, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_5].addChars(0 , 8, 25, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_5].addChars(4 , 9, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_5].addChars(2 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_5].addChars(2 , 11, 0, 4,   GD.ZERO, GD.ZERO);
 
 
 		// Several calls and assignments sit on one line. Each addChars still passes GD.ZERO rather
 		// than off, so changing off here does not affect those entries.
-		StyleObj[6].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[6].addChars(2,2, 42, 4, GD.ZERO, ang);	StyleObj[6].addChars(0 , 4, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[6].addChars(0 , 5, 40, 4, GD.ZERO, ang);	StyleObj[6].addChars(4 , 7, 41, 4, GD.ZERO, ang);	StyleObj[6].addChars(4 , 6, HardStyle_4, 4,  GD.ZERO, ang);
+		StyleObj[EasyStyle_6].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_6].addChars(2,2, 42, 4, GD.ZERO, ang);	StyleObj[EasyStyle_6].addChars(0 , 4, 25, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_6].addChars(0 , 5, 40, 4, GD.ZERO, ang);	StyleObj[EasyStyle_6].addChars(4 , 7, 41, 4, GD.ZERO, ang);	StyleObj[EasyStyle_6].addChars(4 , 6, 28, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[6].addChars(2 , 8, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[6].addChars(4 , 9, 43, 4, GD.ZERO, ang);				StyleObj[6].addChars(2 , EasyStyle_10, HardStyle_6, 4, GD.ZERO, ang);		StyleObj[6].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[EasyStyle_6].addChars(2 , 8, 16, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_6].addChars(4 , 9, 43, 4, GD.ZERO, ang);				StyleObj[EasyStyle_6].addChars(2 , 10, 30, 4, GD.ZERO, ang);		StyleObj[EasyStyle_6].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
-		StyleObj[7].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[7].addChars(0,2, 42, 4, GD.ZERO, ang);	StyleObj[7].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[7].addChars(2 , 4, HardStyle_12, 4,  GD.ZERO, ang);
-																// LEVELENDHDL (38) is passed here as a hurdle value
-																// at step 10, alongside another step-10 entry below.
-																StyleObj[7].addChars(2,6, MediumStyle_4, 4, GD.ZERO, ang);	StyleObj[7].addChars(2 , EasyStyle_10, LEVELENDHDL, 4, GD.ZERO, ang);	StyleObj[7].addChars(2 , 9, HardStyle_7, 4, GD.ZERO, ang);	StyleObj[7].addChars(4 , 8, HardStyle_4, 4,  GD.ZERO, ang);
+		StyleObj[EasyStyle_7].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[EasyStyle_7].addChars(0,2, 42, 4, GD.ZERO, ang);	StyleObj[EasyStyle_7].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_7].addChars(2 , 4, 36, 4,  GD.ZERO, ang);
+																// Hurdle 38 is passed here at step 10, alongside
+																// another step-10 entry below.
+																StyleObj[EasyStyle_7].addChars(2,6, 16, 4, GD.ZERO, ang);	StyleObj[EasyStyle_7].addChars(2 , 10, 38, 4, GD.ZERO, ang);	StyleObj[EasyStyle_7].addChars(2 , 9, 31, 4, GD.ZERO, ang);	StyleObj[EasyStyle_7].addChars(4 , 8, 28, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[7].addChars(2 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[7].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[EasyStyle_7].addChars(2 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_7].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		// off is reassigned three times within this style, but the addChars calls only pass
 		// GD.ZERO.
-		StyleObj[8].setStyleName(1);ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[8].addChars(0,3, 40, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[8].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[8].addChars(2 , 4, HardStyle_12, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0f, -4.5f);	StyleObj[8].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);
-																ang = new Vector3(0f, 180f, 0f);	StyleObj[8].addChars(4 , 6, 41, 4,  GD.ZERO, ang);	StyleObj[8].addChars(2 , 6, 42, 4,  GD.ZERO, ang);	StyleObj[8].addChars(2 , 9, MediumStyle_4, 4,  GD.ZERO, ang);
-																StyleObj[8].addChars(0 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[8].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[EasyStyle_8].setStyleName(1);ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_8].addChars(0,3, 40, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[EasyStyle_8].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_8].addChars(2 , 4, 36, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_8].addChars(4 , 4, 28, 4,  GD.ZERO, ang);
+																ang = new Vector3(0f, 180f, 0f);	StyleObj[EasyStyle_8].addChars(4 , 6, 41, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_8].addChars(2 , 6, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_8].addChars(2 , 9, 16, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_8].addChars(0 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_8].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		// This style repeats style 8 entry for entry except at steps 8 and 10.
-		StyleObj[9].setStyleName(1);ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[9].addChars(0,3, 40, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[9].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[9].addChars(2 , 4, HardStyle_12, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0f, -4.5f);	StyleObj[9].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);
-															   	ang = new Vector3(0f, 180f, 0f);	StyleObj[9].addChars(4 , 6, 41, 4,  GD.ZERO, ang);	StyleObj[9].addChars(2 , 6, 42, 4,  GD.ZERO, ang);	StyleObj[9].addChars(2 , 8, MediumStyle_4, 4,  GD.ZERO, ang);
-																StyleObj[9].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[9].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[EasyStyle_9].setStyleName(1);ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_9].addChars(0,3, 40, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[EasyStyle_9].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_9].addChars(2 , 4, 36, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_9].addChars(4 , 4, 28, 4,  GD.ZERO, ang);
+															   	ang = new Vector3(0f, 180f, 0f);	StyleObj[EasyStyle_9].addChars(4 , 6, 41, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_9].addChars(2 , 6, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_9].addChars(2 , 8, 16, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_9].addChars(2 , 10, 22, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_9].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 	
 		// Style 10's entry at step 11 is written before its step-10 entry. It also has two step-11
 		// entries, the last with hurdle 0 and zero rotation.
-		StyleObj[EasyStyle_10].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_10].addChars(0,2, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , 5, 7, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_10].addChars(4 , 7, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , EasyStyle_11, 40, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_10].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[EasyStyle_10].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[EasyStyle_10].addChars(0,2, 13, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , 5, 7, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_10].addChars(4 , 7, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , 11, 40, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_10].addChars(2 , 10, 22, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_10].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 	
 		
 
-		StyleObj[EasyStyle_11].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_11].addChars(0,2, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(2 , 3, EasyStyle_10, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_11].addChars(0 , 5, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(4 , 6, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(0 , 8, HardStyle_1, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_11].addChars(4 , 9, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(2 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[EasyStyle_11].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_11].addChars(0,2, 30, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(2 , 3, 10, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_11].addChars(0 , 5, 42, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(4 , 6, 16, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(0 , 8, 25, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_11].addChars(4 , 9, 31, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(2 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_11].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 	
 		StyleObj[EasyStyle_12].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
 																off = new Vector3(0f, 0f, 0.5f);	StyleObj[EasyStyle_12].addChars(2 , 3, 7, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_12].addChars(4 , 5, 42, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_12].addChars(0 , 6, HardStyle_6, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_12].addChars(4 , 7, HardStyle_4, 4,  GD.ZERO, ang);	ang = new Vector3(0f, 180f, 0f);	StyleObj[EasyStyle_12].addChars(2 , 9, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_12].addChars(2 , EasyStyle_10, 43, 4,  GD.ZERO, ang);
-																StyleObj[EasyStyle_12].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[EasyStyle_12].addChars(0 , 6, 30, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_12].addChars(4 , 7, 28, 4,  GD.ZERO, ang);	ang = new Vector3(0f, 180f, 0f);	StyleObj[EasyStyle_12].addChars(2 , 9, 31, 4,  GD.ZERO, ang);	StyleObj[EasyStyle_12].addChars(2 , 10, 43, 4,  GD.ZERO, ang);
+																StyleObj[EasyStyle_12].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		// Lanes 0 and 4 both get an entry at step 7 here, so one step can fill more than one lane.
-		StyleObj[MediumStyle_1].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_1].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(4 , 7, HardStyle_6, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_1].addChars(0 , 7, HardStyle_1, 4,  GD.ZERO, ang);	
-																StyleObj[MediumStyle_1].addChars(2 , EasyStyle_11, 40, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[MediumStyle_1].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_1].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(4 , 7, 30, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_1].addChars(0 , 7, 25, 4,  GD.ZERO, ang);	
+																StyleObj[MediumStyle_1].addChars(2 , 11, 40, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , 10, 22, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_1].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		StyleObj[MediumStyle_2].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
 																off = new Vector3(0f, 0f, 0.5f);	StyleObj[MediumStyle_2].addChars(0,2, 42, 4,  GD.ZERO, ang);	
-																StyleObj[MediumStyle_2].addChars(2 , 3, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(0 , 5, 42, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_2].addChars(4 , 6, MediumStyle_4, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_2].addChars(0 , 8, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(4 , 9, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(2 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_2].addChars(2 , 3, 10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(0 , 5, 42, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_2].addChars(4 , 6, 16, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_2].addChars(0 , 8, 25, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(4 , 9, 31, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(2 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_2].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 	
 		StyleObj[MediumStyle_3].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
 																off = new Vector3(0f, 0f, 0.5f);	StyleObj[MediumStyle_3].addChars(2 , 3, 7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_3].addChars(4 , 5, 42, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_3].addChars(0 , 6, HardStyle_6, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_3].addChars(4 , 7, HardStyle_4, 4,  GD.ZERO, ang);	ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_3].addChars(2 , 9, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_3].addChars(2 , EasyStyle_10, 43, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_3].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_3].addChars(0 , 6, 30, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_3].addChars(4 , 7, 28, 4,  GD.ZERO, ang);	ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_3].addChars(2 , 9, 31, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_3].addChars(2 , 10, 43, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_3].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		StyleObj[MediumStyle_4].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
-																off = new Vector3(0f, 0f, 0.5f);	StyleObj[MediumStyle_4].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(4 , 3, HardStyle_8, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(2 , 7, HardStyle_9, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_4].addChars(0,9, 40, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(0 , 7, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(4 , 7, HardStyle_4, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, 0.5f);	StyleObj[MediumStyle_4].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(4 , 3, 32, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(2 , 7, 33, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_4].addChars(0,9, 40, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(0 , 7, 25, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(4 , 7, 28, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[MediumStyle_4].addChars(2 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_4].addChars(2 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_4].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 	
 		StyleObj[MediumStyle_5].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);off = new Vector3(0f, 0f, 0.5f);
-																StyleObj[MediumStyle_5].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(0 , 3, HardStyle_7, 4,  GD.ZERO, ang);	
-																StyleObj[MediumStyle_5].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(2 , 7, HardStyle_9, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_5].addChars(0,8, 40, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(0 , 7, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(4 , 6, HardStyle_4, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_5].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(0 , 3, 31, 4,  GD.ZERO, ang);	
+																StyleObj[MediumStyle_5].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(2 , 7, 33, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_5].addChars(0,8, 40, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(0 , 7, 25, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(4 , 6, 28, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[MediumStyle_5].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_5].addChars(2 , 10, 22, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_5].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		StyleObj[MediumStyle_6].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);off = new Vector3(0f, 0f, 0.5f);	StyleObj[MediumStyle_6].addChars(4,2, 42, 4,  GD.ZERO, ang);	
-																StyleObj[MediumStyle_6].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(0 , 3, HardStyle_7, 4,  GD.ZERO, ang);	
-																StyleObj[MediumStyle_6].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(2 , 7, HardStyle_9, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_6].addChars(2 , 7, HardStyle_12, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(4 , 6, HardStyle_4, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_6].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(0 , 3, 31, 4,  GD.ZERO, ang);	
+																StyleObj[MediumStyle_6].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(2 , 7, 33, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_6].addChars(2 , 7, 36, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(4 , 6, 28, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																// The constant EasyStyle_10 fills both the step (10)
-																// and the hurdle (10) arguments in this call.
-																StyleObj[MediumStyle_6].addChars(2 , EasyStyle_10, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_6].addChars(2 , 10, 10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_6].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		StyleObj[MediumStyle_7].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);off = new Vector3(0f, 0f, 0.5f);	StyleObj[MediumStyle_7].addChars(2,2, 42, 4,  GD.ZERO, ang);	
-																// This style lists its own id, MediumStyle_7, as a
-																// hurdle value, which only means the number 19 here.
-																StyleObj[MediumStyle_7].addChars(4 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_7].addChars(0 , 3, MediumStyle_7, 4,  GD.ZERO, ang);	
+																StyleObj[MediumStyle_7].addChars(4 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_7].addChars(0 , 3, 19, 4,  GD.ZERO, ang);	
 																StyleObj[MediumStyle_7].addChars(4 , 5, 43, 4,  GD.ZERO, ang);	
-																StyleObj[MediumStyle_7].addChars(4 , 7, EasyStyle_11, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_7].addChars(0 , 9, HardStyle_2, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_7].addChars(4 , 7, 11, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_7].addChars(0 , 9, 26, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[MediumStyle_7].addChars(2 , EasyStyle_10, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_7].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_7].addChars(2 , 10, 16, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_7].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 	
 		
 
 		StyleObj[MediumStyle_8].setStyleName(1);	ang = new Vector3(0f, 180f, 0f);
 																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_8].addChars(0 , 3, 40, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_8].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_8].addChars(2 , 4, HardStyle_12, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_8].addChars(4 , 5, HardStyle_4, 4,  GD.ZERO, ang);	
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_8].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_8].addChars(2 , 4, 36, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_8].addChars(4 , 5, 28, 4,  GD.ZERO, ang);	
 																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_8].addChars(4 , 6, 41, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_8].addChars(2 , 6, 42, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_8].addChars(2 , 8, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_8].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);StyleObj[MediumStyle_8].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_8].addChars(2 , 8, 13, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_8].addChars(2 , 10, 22, 4,  GD.ZERO, ang);StyleObj[MediumStyle_8].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		// This block never assigns off before its first call. It goes straight from ang to
 		// addChars.
 		StyleObj[MediumStyle_9].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[MediumStyle_9].addChars(2,2, 42, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_9].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_9].addChars(2 , 4, HardStyle_12, 4,  GD.ZERO, ang);
-																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_9].addChars(4 , 5, HardStyle_4, 4,  GD.ZERO, ang);	
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_9].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_9].addChars(2 , 4, 36, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_9].addChars(4 , 5, 28, 4,  GD.ZERO, ang);	
 																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_9].addChars(4 , 6, 41, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_9].addChars(2 , 6, 42, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_9].addChars(2 , 8, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_9].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);StyleObj[MediumStyle_9].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_9].addChars(2 , 8, 13, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_9].addChars(2 , 10, 22, 4,  GD.ZERO, ang);StyleObj[MediumStyle_9].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 	
-		StyleObj[MediumStyle_10].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_10].addChars(2 , 3, 7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_10].addChars(4 , 4, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_10].addChars(2 , 5, 42, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_10].addChars(2 , 7, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_10].addChars(4 , 9, HardStyle_4, 4,  GD.ZERO, ang);
+		StyleObj[MediumStyle_10].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	StyleObj[MediumStyle_10].addChars(2 , 3, 7, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_10].addChars(4 , 4, 30, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_10].addChars(2 , 5, 42, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_10].addChars(2 , 7, 16, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_10].addChars(4 , 9, 28, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
 																// This style has no step-10 entry. It closes at step
 																// 9 and then with the usual step-11 call.
-																StyleObj[MediumStyle_10].addChars(2 , 9, 43, 4,  GD.ZERO, ang);StyleObj[MediumStyle_10].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_10].addChars(2 , 9, 43, 4,  GD.ZERO, ang);StyleObj[MediumStyle_10].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		// off is assigned twice in a row here, and the first value is overwritten before any use.
 		StyleObj[MediumStyle_11].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_11].addChars(2 , 3, HardStyle_12, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_11].addChars(2 , 3, 36, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_11].addChars(2 , 5, 42, 4,  GD.ZERO, ang);
-																StyleObj[MediumStyle_11].addChars(4 , 7, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_11].addChars(4 , 9, HardStyle_5, 4,  GD.ZERO, ang);
+																StyleObj[MediumStyle_11].addChars(4 , 7, 10, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_11].addChars(4 , 9, 29, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[MediumStyle_11].addChars(0 , 9, 43, 4,  GD.ZERO, ang);StyleObj[MediumStyle_11].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_11].addChars(0 , 9, 43, 4,  GD.ZERO, ang);StyleObj[MediumStyle_11].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		StyleObj[MediumStyle_12].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); off = new Vector3(0f, 0f, -4.5f);	
-																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_12].addChars(2 , 3, HardStyle_12, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_12].addChars(4 , 3, HardStyle_4, 4,  GD.ZERO, ang);
-																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_12].addChars(2 , 5, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_12].addChars(4 , 7, EasyStyle_10, 4,  GD.ZERO, ang);
-																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_12].addChars(2 , 9, MediumStyle_10, 4,  GD.ZERO, ang);
+																off = new Vector3(0f, 0.2f, -4.5f);	StyleObj[MediumStyle_12].addChars(2 , 3, 36, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_12].addChars(4 , 3, 28, 4,  GD.ZERO, ang);
+																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_12].addChars(2 , 5, 42, 4,  GD.ZERO, ang);	StyleObj[MediumStyle_12].addChars(4 , 7, 10, 4,  GD.ZERO, ang);
+																ang = new Vector3(0f, 180f, 0f);	StyleObj[MediumStyle_12].addChars(2 , 9, 22, 4,  GD.ZERO, ang);
 																ang = new Vector3(0f, 180f, 0f);
-																StyleObj[MediumStyle_12].addChars(0 , EasyStyle_10, 43, 4,  GD.ZERO, ang);StyleObj[MediumStyle_12].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+																StyleObj[MediumStyle_12].addChars(0 , 10, 43, 4,  GD.ZERO, ang);StyleObj[MediumStyle_12].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
 		// The hard styles put entries in two or three lanes at many steps. For example, steps 4,
 		// 6, 8 and 10 each have two entries, against mostly one per step in the easy styles.
-		StyleObj[HardStyle_1].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_1].addChars(4,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(2 , 3, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 4, HardStyle_6, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_1].addChars(2 , 5, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 6, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 6, HardStyle_1, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_1].addChars(2 , 7, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 8, HardStyle_5, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(2 , 9, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , EasyStyle_10, MediumStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , EasyStyle_10, 43, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_1].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_1].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_1].addChars(4,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(2 , 3, 16, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 4, 28, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 4, 30, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_1].addChars(2 , 5, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 6, 10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 6, 25, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_1].addChars(2 , 7, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 8, 29, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(2 , 9, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(4 , 10, 19, 4,  GD.ZERO, ang);	StyleObj[HardStyle_1].addChars(0 , 10, 43, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_1].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 		
-		StyleObj[HardStyle_2].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_2].addChars(2,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(2 , 3, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(4 , 4, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(0 , 4, HardStyle_6, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_2].addChars(2 , 5, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(0 , 6, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(2 , 7, MediumStyle_4, 4,  GD.ZERO, ang);
+		StyleObj[HardStyle_2].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_2].addChars(2,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(2 , 3, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(4 , 4, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(0 , 4, 30, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_2].addChars(2 , 5, 22, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(0 , 6, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(2 , 7, 16, 4,  GD.ZERO, ang);
 															// Lanes 4 and 0 both take step 10 here, and the lane
 															// 2 step-11 call still closes the list.
-															StyleObj[HardStyle_2].addChars(4 , 8, HardStyle_5, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(2 , 9, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(4 , EasyStyle_10, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(0 , EasyStyle_10, HardStyle_2, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_2].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+															StyleObj[HardStyle_2].addChars(4 , 8, 29, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(2 , 9, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(4 , 10, 10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_2].addChars(0 , 10, 26, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_2].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 		
-		StyleObj[HardStyle_3].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_3].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 3, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 4, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(4 , 5, MediumStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(0 , 5, HardStyle_1, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_3].addChars(2 , 6, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(4 , 7, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 9, HardStyle_8, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , EasyStyle_10, MediumStyle_10, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_3].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_3].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_3].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 3, 22, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 4, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(4 , 5, 19, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(0 , 5, 25, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_3].addChars(2 , 6, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(4 , 7, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 9, 32, 4,  GD.ZERO, ang);	StyleObj[HardStyle_3].addChars(2 , 10, 22, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_3].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 		
-		StyleObj[HardStyle_4].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_4].addChars(0,2, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 3, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 5, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 6, HardStyle_8, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_4].addChars(4 , 7, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(0 , 8, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 9, HardStyle_9, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(0 , EasyStyle_10, HardStyle_1, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_4].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_4].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_4].addChars(0,2, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 3, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(4 , 4, 28, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 5, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 6, 32, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_4].addChars(4 , 7, 13, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(0 , 8, 10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(2 , 9, 33, 4,  GD.ZERO, ang);	StyleObj[HardStyle_4].addChars(0 , 10, 25, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_4].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
-		StyleObj[HardStyle_5].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_5].addChars(0,2, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(2 , 3, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(4 , 5, HardStyle_6, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_5].addChars(2 , 6, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(4 , 7, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(2 , 9, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(0 , EasyStyle_10, HardStyle_7, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_5].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_5].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_5].addChars(0,2, 25, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(2 , 3, 13, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(4 , 4, 28, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(4 , 5, 30, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_5].addChars(2 , 6, 22, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(4 , 7, 10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(2 , 9, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_5].addChars(0 , 10, 31, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_5].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
-		StyleObj[HardStyle_6].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_6].addChars(4,2, HardStyle_6, 4,  GD.ZERO, ang);StyleObj[HardStyle_6].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(0 , 4, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(4 , 5, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(2 , 6, MediumStyle_10, 4,  GD.ZERO, ang);	
-															StyleObj[HardStyle_6].addChars(4 , 7, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_6].addChars(4 , 9, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(2 , EasyStyle_10, MediumStyle_7, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_6].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_6].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_6].addChars(4,2, 30, 4,  GD.ZERO, ang);StyleObj[HardStyle_6].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(0 , 4, 25, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(4 , 5, 10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(2 , 6, 22, 4,  GD.ZERO, ang);	
+															StyleObj[HardStyle_6].addChars(4 , 7, 13, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(0 , 8, 26, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_6].addChars(4 , 9, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_6].addChars(2 , 10, 19, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_6].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
-		StyleObj[HardStyle_7].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_7].addChars(2,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(2 , 3, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(0 , 4, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(4 , 5, EasyStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(2 , 6, MediumStyle_11, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_7].addChars(4 , 7, MediumStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(0 , 8, HardStyle_6, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_7].addChars(4 , 9, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(2 , EasyStyle_10, MediumStyle_12, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_7].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_7].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_7].addChars(2,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(2 , 3, 22, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(0 , 4, 16, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(4 , 5, 10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(2 , 6, 23, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_7].addChars(4 , 7, 19, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(0 , 8, 30, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_7].addChars(4 , 9, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_7].addChars(2 , 10, 24, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_7].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 	
-		StyleObj[HardStyle_8].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_8].addChars(4,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(0 , 5, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(2 , 6, MediumStyle_4, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_8].addChars(4 , 7, HardStyle_8, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(2 , 9, HardStyle_9, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(4 , EasyStyle_10, HardStyle_5, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_8].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_8].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_8].addChars(4,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(4 , 4, 28, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(0 , 5, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(2 , 6, 16, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_8].addChars(4 , 7, 32, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(2 , 9, 33, 4,  GD.ZERO, ang);	StyleObj[HardStyle_8].addChars(4 , 10, 29, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_8].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
-		StyleObj[HardStyle_9].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_9].addChars(2,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(4 , 4, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(0 , 5, HardStyle_3, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(2 , 6, MediumStyle_10, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_9].addChars(4 , 7, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(2 , 9, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(4 , EasyStyle_10, MediumStyle_1, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_9].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_9].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_9].addChars(2,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(4 , 4, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(0 , 5, 27, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(2 , 6, 22, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_9].addChars(4 , 7, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(2 , 9, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_9].addChars(4 , 10, 13, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_9].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 		
-		StyleObj[HardStyle_10].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_10].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 3, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(4 , 4, HardStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(0 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 6, HardStyle_7, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_10].addChars(4 , 7, HardStyle_8, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 9, MediumStyle_10, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , EasyStyle_10, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(0 , EasyStyle_10, HardStyle_9, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_10].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_10].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_10].addChars(0,2, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 3, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(4 , 4, 28, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(0 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 6, 31, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_10].addChars(4 , 7, 32, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 9, 22, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(2 , 10, 13, 4,  GD.ZERO, ang);	StyleObj[HardStyle_10].addChars(0 , 10, 33, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_10].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 
-		StyleObj[HardStyle_11].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_11].addChars(0,2, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(4 , 4, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(0 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(2 , 6, MediumStyle_4, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_11].addChars(4 , 7, HardStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(0 , 8, HardStyle_2, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(2 , 9, HardStyle_8, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(4 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(0 , EasyStyle_10, HardStyle_3, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_11].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_11].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_11].addChars(0,2, 25, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(2 , 3, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(4 , 4, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(0 , 5, 7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(2 , 6, 16, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_11].addChars(4 , 7, 31, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(0 , 8, 26, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(2 , 9, 32, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(4 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_11].addChars(0 , 10, 27, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_11].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 
 		
 		// The last layout filled. Slot 37 and slot 0 stay without entries after this method
 		// returns.
-		StyleObj[HardStyle_12].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_12].addChars(4,2, HardStyle_6, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(2 , 3, MediumStyle_4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 4, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 5, HardStyle_7, 4,  GD.ZERO, ang);
-															StyleObj[HardStyle_12].addChars(2 , 6, MediumStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(4 , 7, HardStyle_8, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 8, HardStyle_1, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(2 , 9, MediumStyle_7, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(4 , EasyStyle_10, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , EasyStyle_10, HardStyle_2, 4,  GD.ZERO, ang);										
-															StyleObj[HardStyle_12].addChars(2 , EasyStyle_11, 0, 4, GD.ZERO, GD.ZERO);
+		StyleObj[HardStyle_12].setStyleName(1);	ang = new Vector3(0f, 180f, 0f); StyleObj[HardStyle_12].addChars(4,2, 30, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(2 , 3, 16, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 4, 42, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 5, 31, 4,  GD.ZERO, ang);
+															StyleObj[HardStyle_12].addChars(2 , 6, 13, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(4 , 7, 32, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 8, 25, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(2 , 9, 19, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(4 , 10, 4, 4,  GD.ZERO, ang);	StyleObj[HardStyle_12].addChars(0 , 10, 26, 4,  GD.ZERO, ang);										
+															StyleObj[HardStyle_12].addChars(2 , 11, 0, 4, GD.ZERO, GD.ZERO);
 	}
 }

@@ -24,8 +24,7 @@ public class StyleIdSM12 : MonoBehaviour {
 	
 	public int RndNo(int Start, int End)
 	{
-		int r = Random.Range(Start, End);
-		return r;
+		return Random.Range(Start, End);
 	}
 
 	/// <summary>
