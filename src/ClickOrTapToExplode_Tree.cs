@@ -11,7 +11,6 @@ public class ClickOrTapToExplode_Tree : MonoBehaviour
 		public void StartExplosion ()
 		{
 				if (gameObject != null) {
-						GameObject explosion = gameObject;
 						// Sends Explode to this object and its children, then destroys the parent,
 						// which must exist.
 						BroadcastMessage ("Explode");

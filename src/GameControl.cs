@@ -467,8 +467,6 @@ public class GameControl : MonoBehaviour {
 		gameDb.setStartMin (string.Empty + timeSpan.Minutes);
 		gameDb.setStartSec (string.Empty + timeSpan.Seconds);
 
-		string st = string.Format ("{0:D2}:{1:D2}:{2:D2}",timeSpan.Hours,timeSpan.Minutes,timeSpan.Seconds);
-
 		// The counter is cleared after saving. Each call therefore stores only the time since the
 		// previous call, not the total time played.
 		valIncrese = 0;
@@ -591,9 +589,6 @@ public class GameControl : MonoBehaviour {
 	/// distance and the stored rhino distance.
 	/// </summary>
 	void moveToLevel(){
-
-		int total = gameDb.getTotalCoin ();
-		int relifeCount = GameData.LoadRelifeCounte ();
 
 		float fPlayerScore = 0;
 
@@ -744,8 +739,8 @@ public class GameControl : MonoBehaviour {
 
 		// The best distance is only overwritten when this run went further. A tie keeps the stored
 		// value.
-		int Max = GameData.LoadDistance ();
-		if((int)GameAttribute.gameAttribute.distance >Max){
+		int bestDistance = GameData.LoadDistance ();
+		if((int)GameAttribute.gameAttribute.distance >bestDistance){
 			GameData.SaveDistance((int)GameAttribute.gameAttribute.distance);
 		}
 
@@ -1119,9 +1114,6 @@ public class GameControl : MonoBehaviour {
 
 		GameAttribute.gameAttribute.isPlaying = false;
 
-		int total = gameDb.getTotalCoin ();
-		int relifeCount = GameData.LoadRelifeCounte ();
-
 		float fPlayerScore=0;
 
 
@@ -1295,9 +1287,6 @@ public class GameControl : MonoBehaviour {
 	public void EnableLevelEnd() {
 
 		GameAttribute.gameAttribute.isPlaying = false;
-
-		int total = gameDb.getTotalCoin ();
-		int relifeCount = GameData.LoadRelifeCounte ();
 
 		float fPlayerScore=0;
 

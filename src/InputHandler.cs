@@ -158,13 +158,13 @@ public class InputHandler: MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			currentPos = (Vector2)Input.mousePosition;
+			currentPos = Input.mousePosition;
 			activeInput = true;
 		}
 		
 		if (Input.GetMouseButton(0) && activeInput)
 		{
-			float angle = CalculateAngle.GetAngle((Vector3)currentPos, Input.mousePosition);
+			float angle = CalculateAngle.GetAngle(currentPos, Input.mousePosition);
 			
 			// A drag must pass 20 pixels on one axis before any direction is chosen. Horizontal
 			// movement is tested before vertical.

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class Magnet : MonoBehaviour {
 
-	public Magnet()
-	{	}
 	//checking collider and call coin get function
 	void OnTriggerEnter(Collider col)
 	{

@@ -132,8 +132,7 @@ public class PowerUpManager : MonoBehaviour {
 		// here.
 		else if(gameDb.getTotalCoin()>=magnetVal)
 		{
-			// The literal 200 is separate from magnetVal, so a price change must update both.
-			gameDb.setTotalCoin(gameDb.getTotalCoin()-200);
+			gameDb.setTotalCoin(gameDb.getTotalCoin()-magnetVal);
 		}
 		Controller.instace.magnetPower_particle.SetActive(true);
 		Controller.instace.magnet.SetActive(true);
@@ -163,7 +162,7 @@ public class PowerUpManager : MonoBehaviour {
 		
 		else if(gameDb.getTotalCoin()>=ShiledVal)
 		{
-			gameDb.setTotalCoin(gameDb.getTotalCoin()-400);
+			gameDb.setTotalCoin(gameDb.getTotalCoin()-ShiledVal);
 		}
 		
 		
@@ -193,7 +192,7 @@ public class PowerUpManager : MonoBehaviour {
 		
 		else if(gameDb.getTotalCoin()>=SlowVal)
 		{
-			gameDb.setTotalCoin(gameDb.getTotalCoin()-600);
+			gameDb.setTotalCoin(gameDb.getTotalCoin()-SlowVal);
 		}
 		
 		Controller.instace.SlowPowerUp.SetActive(true);

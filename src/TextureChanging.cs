@@ -4,8 +4,4 @@ using UnityEngine;
 /// Holds no fields or behaviour; it only gives the component a type that can be attached.
 /// </summary>
 public class TextureChanging : MonoBehaviour {
-	
-	public TextureChanging()
-	{
-	}
 }

@@ -147,15 +147,15 @@ public class missionStatus : MonoBehaviour {
 				missionStus.text = "M1:(" + level2mission1Cnt +"/" + missions.instance.level2Mission1 +")";
 			break;
 			case 3:
-				level3mission1Cnt = missions.instance.level3FstMissionComplete ? (int)missions.instance.level3Mission1 : (int)GameAttribute.gameAttribute.coin;
-				level3mission2Cnt = missions.instance.level3SndMissionComplete ? (int)missions.instance.level3Mission2 : (int)GameAttribute.gameAttribute.coin;
-				level3mission3Cnt = missions.instance.level3TrdMissionComplete ? (int)missions.instance.level3Mission3 : (int)GameAttribute.gameAttribute.coin;
+				level3mission1Cnt = missions.instance.level3FstMissionComplete ? missions.instance.level3Mission1 : (int)GameAttribute.gameAttribute.coin;
+				level3mission2Cnt = missions.instance.level3SndMissionComplete ? missions.instance.level3Mission2 : (int)GameAttribute.gameAttribute.coin;
+				level3mission3Cnt = missions.instance.level3TrdMissionComplete ? missions.instance.level3Mission3 : (int)GameAttribute.gameAttribute.coin;
 
 				// Restrict the bug - from level 3 game Onefinish, coins > 500
-				if( level3mission1Cnt > (int)missions.instance.level3Mission1 ) {
-					level3mission1Cnt = (int)missions.instance.level3Mission1;
+				if( level3mission1Cnt > missions.instance.level3Mission1 ) {
+					level3mission1Cnt = missions.instance.level3Mission1;
 				}
-				missionStus.text = "M1:(" + level3mission1Cnt +"/" + (int)missions.instance.level3Mission1 +")";
+				missionStus.text = "M1:(" + level3mission1Cnt +"/" + missions.instance.level3Mission1 +")";
 
 			break;
 			case 4:

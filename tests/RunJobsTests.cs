@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Issue 8's jobs of a run in MyGamePlay: free coins, stored boosts, leaving a run, sound.
+// Jobs of a run in MyGamePlay: free coins, stored boosts, leaving a run, sound.
 // Seed 1: the runner that does not steer dies near frame 1000 (79 m, 6 coins).
 public class RunJobsTests
 {
