@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Sound and tutorial flags ("true"/"false", "" on the first run), best distance and revive count,
-/// one PlayerPrefs key each.
+/// Sound and tutorial flags ("true"/"false", "" on the first run) and best distance, one
+/// PlayerPrefs key each.
 /// </summary>
 public static class GameData {
 
@@ -12,5 +12,4 @@ public static class GameData {
 	public static void SaveTutorial(string v){ PlayerPrefs.SetString("tutorial", v); }
 	public static int LoadDistance(){ return PlayerPrefs.GetInt("bestDistance"); }
 	public static void SaveDistance(int v){ PlayerPrefs.SetInt("bestDistance", v); }
-	public static int LoadRelifeCounte(){ return PlayerPrefs.GetInt("relifeCount"); }
 }
